@@ -3,7 +3,7 @@ using System.IO;
 using Microsoft.Win32;
 using System.Security.Cryptography;
 
-internal class FceConfig
+public class FceConfig
 {
     public const string DllPath = "FCEngine.dll";
 
