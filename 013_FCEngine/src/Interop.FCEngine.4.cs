@@ -546,6 +546,12 @@ namespace FCEngine
         LC_FormalLanguage = 4,
         
         LC_DataType = 5,
+
+        /// <summary>
+        /// Simulated languages (001 leaves them out of its list). The next free value: no file gives
+        /// the engine's own.
+        /// </summary>
+        LCE_SIMULATED = 6,
     }
     
     /// <summary>
