@@ -43,5 +43,27 @@ namespace Tests
             SetValue("LicensePwd", "");
             SetValue("SamplesFolder", Path.GetTempPath());
         }
+
+        /// <summary>
+        /// A fresh copy of stubs/Samples, made the SamplesFolder; the programs write into it.
+        /// </summary>
+        public static string FreshSamples()
+        {
+            WriteDefaults();
+            string source = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Samples"));
+            string samples = Path.Combine(Path.GetTempPath(), "samples-test-" + Guid.NewGuid().ToString("N"));
+            copy(source, samples);
+            SetValue("SamplesFolder", samples);
+            return samples;
+        }
+
+        private static void copy(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string file in Directory.GetFiles(from))
+                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
+            foreach (string folder in Directory.GetDirectories(from))
+                copy(folder, Path.Combine(to, Path.GetFileName(folder)));
+        }
     }
 }

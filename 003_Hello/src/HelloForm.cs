@@ -42,11 +42,9 @@ namespace Hello
             InitializeComponent();
         }
         #region Required dll functions
-        [DllImport("FCEngine.dll", CharSet = CharSet.Auto, SetLastError = true)]
-        private static extern int GetEngineLoader(ref IEngineLoader engineLoader);
+        private static int GetEngineLoader(ref IEngineLoader engineLoader) { return EngineDll.GetEngineLoader(ref engineLoader); }
 
-        [DllImport("FCEngine.dll", SetLastError = true, CharSet = CharSet.Ansi, ExactSpelling = true)]
-        private static extern int DeinitializeEngine();
+        private static int DeinitializeEngine() { return EngineDll.DeinitializeEngine(); }
         #endregion
 
 
@@ -171,7 +169,8 @@ namespace Hello
         {
             // For "C:\Tools\Engine" the drive is "C:". The current directory then becomes the DLL
             // folder, which the DLL search path includes, before FCEngine.dll is first called.
-            FileSystem.ChDrive(Strings.Left(VBSamplesConfig.GetDllFolder(), 2));
+            if (Strings.Mid(VBSamplesConfig.GetDllFolder(), 2, 1) == ":")
+                FileSystem.ChDrive(Strings.Left(VBSamplesConfig.GetDllFolder(), 2));
             FileSystem.ChDir(VBSamplesConfig.GetDllFolder());
 
             IEngineLoader engineLoader = null;

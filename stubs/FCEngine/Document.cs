@@ -1,0 +1,214 @@
+// The engine's stand-in (see README): a document, its recognition by its definition and its export.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Xml;
+
+namespace FCEngine
+{
+    public class Document : IDocument
+    {
+        private static int lastId;
+
+        internal Document(List<Page> pages, DocumentDefinition definition, string title)
+        {
+            ID = System.Threading.Interlocked.Increment(ref lastId);
+            Title = title;
+            pageList = pages;
+            Pages = new Pages(pages);
+            definitionData = definition;
+            Sections = new Fields(new IField[0]);
+        }
+
+        private readonly List<Page> pageList;
+        private readonly DocumentDefinition definitionData;
+
+        public int ID { get; private set; }
+
+        public string Title { get; private set; }
+
+        /// <summary>
+        /// null when the document matched no definition.
+        /// </summary>
+        public IDocumentDefinition DocumentDefinition
+        {
+            get { return definitionData; }
+        }
+
+        public IPages Pages { get; private set; }
+
+        public IFields Sections { get; private set; }
+
+        /// <summary>
+        /// The first definition whose reference texts are all on the first page, or null.
+        /// </summary>
+        internal static DocumentDefinition Match(Page page, List<DocumentDefinition> definitions)
+        {
+            if (definitions.Count == 0)
+            {
+                return null;
+            }
+            string text;
+            lock (page.Bitmap)
+            {
+                text = normalize(Recognizer.Join(Recognizer.ReadPageWords(page.Bitmap)));
+            }
+            return definitions.Find(definition => definition.ReferenceTexts.TrueForAll(reference => text.Contains(normalize(reference))));
+        }
+
+        private static string normalize(string text)
+        {
+            return Regex.Replace(text, @"\s+", " ").ToUpperInvariant();
+        }
+
+        /// <summary>
+        /// Reads every field of the definition off the first page.
+        /// </summary>
+        internal void Recognize()
+        {
+            if (definitionData == null)
+            {
+                return;
+            }
+            Page page = pageList[0];
+            SizeF scale = new SizeF(
+                definitionData.ReferenceSize.Width > 0 ? (float)page.Bitmap.Width / definitionData.ReferenceSize.Width : 1,
+                definitionData.ReferenceSize.Height > 0 ? (float)page.Bitmap.Height / definitionData.ReferenceSize.Height : 1);
+            List<IField> sections = new List<IField>();
+            lock (page.Bitmap)
+            {
+                foreach (FieldDefinitionData section in definitionData.Sections)
+                {
+                    sections.Add(recognizeField(section, page, 0, scale));
+                }
+            }
+            Sections = new Fields(sections);
+        }
+
+        private Field recognizeField(FieldDefinitionData definition, Page page, int offset, SizeF scale)
+        {
+            if (definition.Repeat > 0)
+            {
+                List<IField> instances = new List<IField>();
+                for (int i = 0; i < definition.Repeat; i++)
+                {
+                    Field instance = new Field(definition.Name, this, null, recognizeChildren(definition, page, offset + i * definition.Step, scale), null, new IBlock[0]);
+                    // The first instance always stands; the others while they hold any text.
+                    if (i > 0 && !hasText(instance))
+                    {
+                        break;
+                    }
+                    instances.Add(instance);
+                }
+                return new Field(definition.Name, this, null, ((Fields)instances[0].Children).items, new FieldInstances(instances), new IBlock[0]);
+            }
+            if (definition.Children.Count > 0)
+            {
+                return new Field(definition.Name, this, null, recognizeChildren(definition, page, offset, scale), null, new IBlock[0]);
+            }
+            Rectangle rect = Rectangle.FromLTRB(
+                (int)(definition.Rect.Left * scale.Width), (int)((definition.Rect.Top + offset) * scale.Height),
+                (int)(definition.Rect.Right * scale.Width), (int)((definition.Rect.Bottom + offset) * scale.Height));
+            FieldValue value;
+            if (definition.Type == "Barcode")
+            {
+                value = new FieldValue(Recognizer.ReadBarcode(page.Bitmap, rect), false);
+            }
+            else
+            {
+                List<RecognizedWord> words = Recognizer.ReadFieldWords(page.Bitmap, rect);
+                value = new FieldValue(Recognizer.Join(words), words.Exists(word => word.Confidence < Recognizer.SuspiciousBelow));
+            }
+            return new Field(definition.Name, this, value, new IField[0], null, new IBlock[] { new Block(page, rect) });
+        }
+
+        private List<IField> recognizeChildren(FieldDefinitionData definition, Page page, int offset, SizeF scale)
+        {
+            List<IField> children = new List<IField>();
+            foreach (FieldDefinitionData child in definition.Children)
+            {
+                children.Add(recognizeField(child, page, offset, scale));
+            }
+            return children;
+        }
+
+        private static bool hasText(IField field)
+        {
+            if (field.Value != null && field.Value.AsString.Length > 0)
+            {
+                return true;
+            }
+            foreach (IField child in (Fields)field.Children)
+            {
+                if (hasText(child))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Writes the document as XML: its definition, its image files and every field with its value.
+        /// </summary>
+        internal void Export(string path)
+        {
+            XmlWriterSettings settings = new XmlWriterSettings();
+            settings.Indent = true;
+            using (XmlWriter writer = XmlWriter.Create(path, settings))
+            {
+                writer.WriteStartElement("Document");
+                writer.WriteAttributeString("DocumentDefinition", definitionData == null ? "" : definitionData.Name);
+                foreach (Page page in pageList)
+                {
+                    writer.WriteElementString("Page", page.OriginalImagePath);
+                }
+                foreach (IField section in (Fields)Sections)
+                {
+                    writeField(writer, section);
+                }
+                writer.WriteEndElement();
+            }
+        }
+
+        private static void writeField(XmlWriter writer, IField field)
+        {
+            writer.WriteStartElement("Field");
+            writer.WriteAttributeString("Name", field.Name);
+            if (field.Value != null)
+            {
+                writer.WriteAttributeString("Value", field.Value.AsString);
+            }
+            if (field.Instances != null)
+            {
+                foreach (IField instance in (FieldInstances)field.Instances)
+                {
+                    writer.WriteStartElement("Instance");
+                    foreach (IField child in (Fields)instance.Children)
+                    {
+                        writeField(writer, child);
+                    }
+                    writer.WriteEndElement();
+                }
+            }
+            else
+            {
+                foreach (IField child in (Fields)field.Children)
+                {
+                    writeField(writer, child);
+                }
+            }
+            writer.WriteEndElement();
+        }
+
+        public IRuleErrors RuleErrors { get { return null; } }
+        public IAssemblingErrors AssemblingErrors { get { return null; } }
+        public LockTypeEnum LockType { get { return LockTypeEnum.ltNone; } }
+        public void Open(bool ForWriting) { throw new NotImplementedException(); }
+        public void Close(bool SaveChanges) { throw new NotImplementedException(); }
+        public void Save() { throw new NotImplementedException(); }
+        public void CheckRules(IField Field) { throw new NotImplementedException(); }
+    }
+}

@@ -1,0 +1,47 @@
+// The engine's stand-in (see README): the engine object.
+using System;
+
+namespace FCEngine
+{
+    public class Engine : IEngine
+    {
+        /// <summary>
+        /// Kept for the callers that set it; the stand-in's messages are in English.
+        /// </summary>
+        public MessagesLanguageEnum MessagesLanguage { get; set; }
+
+        public IFlexiCaptureProcessor CreateFlexiCaptureProcessor()
+        {
+            return new FlexiCaptureProcessor();
+        }
+
+        public IImageLoadingParams CreateImageLoadingParams()
+        {
+            return new ImageLoadingParams();
+        }
+
+        public IPredefinedLanguages PredefinedLanguages { get { return null; } }
+        public IProject OpenProject(string ProjectPath) { throw new NotImplementedException(); }
+        public IImageProcessingTools CreateImageProcessingTools() { throw new NotImplementedException(); }
+        public IDocumentDefinition CreateDocumentDefinitionFromAFL(string AflPath, string Language) { throw new NotImplementedException(); }
+        public ITrainingBatch CreateTrainingBatch(string FolderPath, string Language) { throw new NotImplementedException(); }
+        public ITrainingBatch OpenTrainingBatch(string FolderPath) { throw new NotImplementedException(); }
+        public IIntsCollection CreateIntsCollection() { throw new NotImplementedException(); }
+        public IFieldValuesCollection CreateFieldValuesCollection() { throw new NotImplementedException(); }
+        public IRegion CreateRegion() { throw new NotImplementedException(); }
+        public ICharParams CreateCharParams() { throw new NotImplementedException(); }
+        public IText CreateText(string Text, ICharParams CharParams) { throw new NotImplementedException(); }
+    }
+
+    public class ImageLoadingParams : IImageLoadingParams
+    {
+        public bool AutocorrectResolution { get; set; }
+        public bool CorrectSkewByBlackSeparators { get; set; }
+        public bool CorrectSkewByBlackSquares { get; set; }
+        public bool CorrectSkewByText { get; set; }
+        public bool DiscardImageColor { get; set; }
+        public bool OverwriteResolution { get; set; }
+        public int XResolutionToOverwrite { get; set; }
+        public int YResolutionToOverwrite { get; set; }
+    }
+}

@@ -1,0 +1,122 @@
+// The engine's stand-in (see README): the processor that recognizes documents one by one.
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace FCEngine
+{
+    /// <summary>
+    /// Takes images from its queue, or from a custom image source; each image file makes one
+    /// document, matched against the definitions in the order they were added.
+    /// </summary>
+    public class FlexiCaptureProcessor : IFlexiCaptureProcessor
+    {
+        private readonly List<DocumentDefinition> definitions = new List<DocumentDefinition>();
+        private readonly Queue<string> imageFiles = new Queue<string>();
+        private IProcessingError lastError;
+        private IImageLoadingParams imageLoadingParams;
+
+        public void AddDocumentDefinitionFile(string FilePath)
+        {
+            definitions.Add(FCEngine.DocumentDefinition.Load(FilePath));
+        }
+
+        public void AddImageFile(string FilePath)
+        {
+            imageFiles.Enqueue(FilePath);
+        }
+
+        public void SetImageLoadingParams(IImageLoadingParams ImageLoadingParams)
+        {
+            imageLoadingParams = ImageLoadingParams;
+        }
+
+        /// <summary>
+        /// Null when nothing is left, or when the next image failed: GetLastProcessingError then
+        /// tells why, until the next call goes on to the image after it.
+        /// </summary>
+        public IDocument RecognizeNextDocument()
+        {
+            lastError = null;
+            string path = imageFiles.Count > 0 ? imageFiles.Dequeue() : null;
+            if (path == null)
+            {
+                return null;
+            }
+            List<Page> pages;
+            try
+            {
+                pages = Page.Load(path, null);
+            }
+            catch (System.Runtime.InteropServices.COMException e)
+            {
+                lastError = new ProcessingError(e.Message);
+                return null;
+            }
+            Document document = new Document(pages, FCEngine.Document.Match(pages[0], definitions), Path.GetFileName(EngineError.LocalPath(path)));
+            document.Recognize();
+            return document;
+        }
+
+        public IProcessingError GetLastProcessingError()
+        {
+            return lastError;
+        }
+
+        /// <summary>
+        /// Writes FileName.xml into the folder.
+        /// </summary>
+        public void ExportDocumentEx(IDocument Document, string ExportRootFolder, string FileName, IFileExportParams ExportParams)
+        {
+            string folder = EngineError.LocalPath(ExportRootFolder);
+            try
+            {
+                Directory.CreateDirectory(folder);
+                ((Document)Document).Export(Path.Combine(folder, FileName + ".xml"));
+            }
+            catch (Exception e) when (!(e is System.Runtime.InteropServices.COMException))
+            {
+                throw EngineError.Fail("Can't export document " + Document.ID + " to " + ExportRootFolder + ": " + e.Message);
+            }
+        }
+
+        public void SetCustomImageSource(IImageSource ImageSource) { throw new NotImplementedException(); }
+        public void AddClassificationTreeFile(string FilePath) { throw new NotImplementedException(); }
+        public void SetAssemblingMode(AssemblingModeEnum NewValue) { throw new NotImplementedException(); }
+        public void ResumeProcessing(bool Retry) { throw new NotImplementedException(); }
+        public void ResetProcessing() { throw new NotImplementedException(); }
+        public void PrepareProcessing() { throw new NotImplementedException(); }
+        public void SetForceApplyDocumentDefinition(bool NewValue) { throw new NotImplementedException(); }
+        public void AddDocumentDefinition(IDocumentDefinition DocumentDefinition) { throw new NotImplementedException(); }
+        public void SetUseFirstMatchedDocumentDefinition(bool NewValue) { throw new NotImplementedException(); }
+        public void SetDeleteBlankPages(bool NewValue) { throw new NotImplementedException(); }
+        public void ExportDocument(IDocument Document, string ExportRootFolder) { throw new NotImplementedException(); }
+        public IDocument CreateDocument() { throw new NotImplementedException(); }
+        public void SetReferenceManager(IReferenceManager ReferenceManager) { throw new NotImplementedException(); }
+        public void AddImage(IImage Image) { throw new NotImplementedException(); }
+        public void AddImageDocument(IImageDocument Image) { throw new NotImplementedException(); }
+        public IClassificationResult ClassifyNextPage() { throw new NotImplementedException(); }
+        public void SetDoNotRecognizeFields(bool NewValue) { throw new NotImplementedException(); }
+        public void SetProcessingCallback(IProcessingCallback ProcessingCallback) { throw new NotImplementedException(); }
+        public void AddClassificationTree(IClassificationTree ClassificationTree) { throw new NotImplementedException(); }
+        public string ExportDocumentToMemory(IDocument Document, IFileExportParams ExportParams) { throw new NotImplementedException(); }
+    }
+
+    public class ProcessingError : IProcessingError
+    {
+        private readonly string message;
+
+        internal ProcessingError(string message)
+        {
+            this.message = message;
+        }
+
+        public string MessageText()
+        {
+            return message;
+        }
+
+        ProcessingErrorTypeEnum IProcessingError.GetType() { throw new NotImplementedException(); }
+        public IFileAdapter ImageFile() { throw new NotImplementedException(); }
+    }
+}
