@@ -12,7 +12,7 @@ runner="$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 scratch=$(mktemp -d)
 mkdir "$scratch/tmp"
 export MONO_REGISTRY_PATH="$scratch/registry" MONO_IOMAP=all TMPDIR="$scratch/tmp"
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none | tee "$scratch/out"
+timeout 1800 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -noappdomain -parallel none | tee "$scratch/out"
 summary=$(grep -E "Total: [0-9]+" "$scratch/out" | tail -n 1)
 rm -rf "$scratch"
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary")

@@ -35,9 +35,15 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// The folder of the tests' assembly, and the repository's root above it.
+        /// </summary>
+        public static readonly string TestsFolder = Path.GetDirectoryName(typeof(SamplesEnvironment).Assembly.Location);
+        public static readonly string Root = Path.GetFullPath(Path.Combine(TestsFolder, "../../../.."));
+
         public static void WriteDefaults()
         {
-            SetValue("DllFolder", AppDomain.CurrentDomain.BaseDirectory);
+            SetValue("DllFolder", TestsFolder);
             SetValue("License", "");
             SetValue("LicensePath", "");
             SetValue("LicensePwd", "");
@@ -50,7 +56,7 @@ namespace Tests
         public static string FreshSamples()
         {
             WriteDefaults();
-            string source = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Samples"));
+            string source = Path.Combine(Root, "stubs/Samples");
             string samples = Path.Combine(Path.GetTempPath(), "samples-test-" + Guid.NewGuid().ToString("N"));
             copy(source, samples);
             SetValue("SamplesFolder", samples);

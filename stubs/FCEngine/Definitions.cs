@@ -1,7 +1,8 @@
 // The engine's stand-in (see README): document definitions (.fcdot) in the stand-in's own XML.
 //
 // <DocumentDefinition Name="..." Language="English" Width="1240" Height="1754">
-//   <ReferenceText>INVOICE</ReferenceText>              a page matches when every one is on it
+//   <ReferenceText>INVOICE</ReferenceText>              a page matches when every one is on it,
+//   <ReferenceText Left=".." Top=".." Right=".." Bottom="..">ISBN</ReferenceText>   or in that rectangle
 //   <Section Name="...">
 //     <Field Name="..." Type="Text|Barcode|Group" Left=".." Top=".." Right=".." Bottom=".."
 //            Required="true" Repeat="5" Step="60">   Repeat/Step: a group whose instance i is
@@ -21,7 +22,7 @@ namespace FCEngine
 {
     public class DocumentDefinition : IDocumentDefinition
     {
-        internal readonly List<string> ReferenceTexts = new List<string>();
+        internal readonly List<FieldDefinitionData> ReferenceTexts = new List<FieldDefinitionData>();
         internal readonly List<FieldDefinitionData> Sections = new List<FieldDefinitionData>();
         internal Size ReferenceSize;
 
@@ -56,13 +57,25 @@ namespace FCEngine
             definition.ReferenceSize = new Size(ReadNumber(root, "Width"), ReadNumber(root, "Height"));
             foreach (XmlElement reference in root.SelectNodes("ReferenceText"))
             {
-                definition.ReferenceTexts.Add(reference.InnerText);
+                FieldDefinitionData referenceText = FieldDefinitionData.Read(reference);
+                referenceText.Name = reference.InnerText;
+                definition.ReferenceTexts.Add(referenceText);
             }
             foreach (XmlElement section in root.SelectNodes("Section"))
             {
                 definition.Sections.Add(FieldDefinitionData.Read(section));
             }
             return definition;
+        }
+
+        /// <summary>
+        /// A rectangle of the reference page on a page of the given size, moved down by offset first.
+        /// </summary>
+        internal Rectangle ToPage(Rectangle rect, int offset, Size pageSize)
+        {
+            float x = ReferenceSize.Width > 0 ? (float)pageSize.Width / ReferenceSize.Width : 1;
+            float y = ReferenceSize.Height > 0 ? (float)pageSize.Height / ReferenceSize.Height : 1;
+            return Rectangle.FromLTRB((int)(rect.Left * x), (int)((rect.Top + offset) * y), (int)(rect.Right * x), (int)((rect.Bottom + offset) * y));
         }
 
         internal static int ReadNumber(XmlElement element, string name)
@@ -78,7 +91,7 @@ namespace FCEngine
     }
 
     /// <summary>
-    /// A section or field of a definition, as its file gives it.
+    /// A section, field or reference text of a definition, as its file gives it.
     /// </summary>
     class FieldDefinitionData
     {

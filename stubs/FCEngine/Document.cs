@@ -42,20 +42,32 @@ namespace FCEngine
         public IFields Sections { get; private set; }
 
         /// <summary>
-        /// The first definition whose reference texts are all on the first page, or null.
+        /// The first definition whose reference texts are all on the first page (each in its
+        /// rectangle, when it has one), or null.
         /// </summary>
         internal static DocumentDefinition Match(Page page, List<DocumentDefinition> definitions)
         {
-            if (definitions.Count == 0)
-            {
-                return null;
-            }
-            string text;
+            string pageText = null;
             lock (page.Bitmap)
             {
-                text = normalize(Recognizer.Join(Recognizer.ReadPageWords(page.Bitmap)));
+                return definitions.Find(definition => definition.ReferenceTexts.TrueForAll(reference =>
+                {
+                    string text;
+                    if (reference.Rect.IsEmpty)
+                    {
+                        if (pageText == null)
+                        {
+                            pageText = normalize(Recognizer.Join(Recognizer.ReadPageWords(page.Bitmap)));
+                        }
+                        text = pageText;
+                    }
+                    else
+                    {
+                        text = normalize(Recognizer.Join(Recognizer.ReadFieldWords(page.Bitmap, definition.ToPage(reference.Rect, 0, page.Bitmap.Size))));
+                    }
+                    return text.Contains(normalize(reference.Name));
+                }));
             }
-            return definitions.Find(definition => definition.ReferenceTexts.TrueForAll(reference => text.Contains(normalize(reference))));
         }
 
         private static string normalize(string text)
@@ -73,28 +85,25 @@ namespace FCEngine
                 return;
             }
             Page page = pageList[0];
-            SizeF scale = new SizeF(
-                definitionData.ReferenceSize.Width > 0 ? (float)page.Bitmap.Width / definitionData.ReferenceSize.Width : 1,
-                definitionData.ReferenceSize.Height > 0 ? (float)page.Bitmap.Height / definitionData.ReferenceSize.Height : 1);
             List<IField> sections = new List<IField>();
             lock (page.Bitmap)
             {
                 foreach (FieldDefinitionData section in definitionData.Sections)
                 {
-                    sections.Add(recognizeField(section, page, 0, scale));
+                    sections.Add(recognizeField(section, page, 0));
                 }
             }
             Sections = new Fields(sections);
         }
 
-        private Field recognizeField(FieldDefinitionData definition, Page page, int offset, SizeF scale)
+        private Field recognizeField(FieldDefinitionData definition, Page page, int offset)
         {
             if (definition.Repeat > 0)
             {
                 List<IField> instances = new List<IField>();
                 for (int i = 0; i < definition.Repeat; i++)
                 {
-                    Field instance = new Field(definition.Name, this, null, recognizeChildren(definition, page, offset + i * definition.Step, scale), null, new IBlock[0]);
+                    Field instance = new Field(definition.Name, this, null, recognizeChildren(definition, page, offset + i * definition.Step), null, new IBlock[0]);
                     // The first instance always stands; the others while they hold any text.
                     if (i > 0 && !hasText(instance))
                     {
@@ -106,11 +115,9 @@ namespace FCEngine
             }
             if (definition.Children.Count > 0)
             {
-                return new Field(definition.Name, this, null, recognizeChildren(definition, page, offset, scale), null, new IBlock[0]);
+                return new Field(definition.Name, this, null, recognizeChildren(definition, page, offset), null, new IBlock[0]);
             }
-            Rectangle rect = Rectangle.FromLTRB(
-                (int)(definition.Rect.Left * scale.Width), (int)((definition.Rect.Top + offset) * scale.Height),
-                (int)(definition.Rect.Right * scale.Width), (int)((definition.Rect.Bottom + offset) * scale.Height));
+            Rectangle rect = definitionData.ToPage(definition.Rect, offset, page.Bitmap.Size);
             FieldValue value;
             if (definition.Type == "Barcode")
             {
@@ -124,12 +131,12 @@ namespace FCEngine
             return new Field(definition.Name, this, value, new IField[0], null, new IBlock[] { new Block(page, rect) });
         }
 
-        private List<IField> recognizeChildren(FieldDefinitionData definition, Page page, int offset, SizeF scale)
+        private List<IField> recognizeChildren(FieldDefinitionData definition, Page page, int offset)
         {
             List<IField> children = new List<IField>();
             foreach (FieldDefinitionData child in definition.Children)
             {
-                children.Add(recognizeField(child, page, offset, scale));
+                children.Add(recognizeField(child, page, offset));
             }
             return children;
         }

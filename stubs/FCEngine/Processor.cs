@@ -64,6 +64,22 @@ namespace FCEngine
         }
 
         /// <summary>
+        /// Drops the images still queued and the last error; the definitions stay.
+        /// </summary>
+        public void ResetProcessing()
+        {
+            imageFiles.Clear();
+            lastError = null;
+        }
+
+        /// <summary>
+        /// The definitions are read as they are added: nothing is left to prepare.
+        /// </summary>
+        public void PrepareProcessing()
+        {
+        }
+
+        /// <summary>
         /// Writes FileName.xml into the folder.
         /// </summary>
         public void ExportDocumentEx(IDocument Document, string ExportRootFolder, string FileName, IFileExportParams ExportParams)
@@ -84,8 +100,6 @@ namespace FCEngine
         public void AddClassificationTreeFile(string FilePath) { throw new NotImplementedException(); }
         public void SetAssemblingMode(AssemblingModeEnum NewValue) { throw new NotImplementedException(); }
         public void ResumeProcessing(bool Retry) { throw new NotImplementedException(); }
-        public void ResetProcessing() { throw new NotImplementedException(); }
-        public void PrepareProcessing() { throw new NotImplementedException(); }
         public void SetForceApplyDocumentDefinition(bool NewValue) { throw new NotImplementedException(); }
         public void AddDocumentDefinition(IDocumentDefinition DocumentDefinition) { throw new NotImplementedException(); }
         public void SetUseFirstMatchedDocumentDefinition(bool NewValue) { throw new NotImplementedException(); }

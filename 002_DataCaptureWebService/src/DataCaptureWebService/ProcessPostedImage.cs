@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Security;
 using System.Web;
 using System.Threading;
 using FCEngine;
@@ -93,16 +94,16 @@ namespace DataCaptureWebService
                                 ISBNProcessingResult rawData = UsingFlexiCaptureEngine.ProcessImageFile(localPath);
                                 // %TRHT% is replaced with the total handling time only after the
                                 // result is built, so the figure covers the error paths too.
-                                details = "<ProcessingDetails><Barcode>" + rawData.Barcode
-                                    + "</Barcode><ISBN_Black>" + rawData.ISBN_Black
-                                    + "</ISBN_Black><ISBN_Inverted>" + rawData.ISBN_Inverted
-                                    + "</ISBN_Inverted><BarcodeLine>" + rawData.BarcodeLine
+                                details = "<ProcessingDetails><Barcode>" + SecurityElement.Escape(rawData.Barcode)
+                                    + "</Barcode><ISBN_Black>" + SecurityElement.Escape(rawData.ISBN_Black)
+                                    + "</ISBN_Black><ISBN_Inverted>" + SecurityElement.Escape(rawData.ISBN_Inverted)
+                                    + "</ISBN_Inverted><BarcodeLine>" + SecurityElement.Escape(rawData.BarcodeLine)
                                     + "</BarcodeLine><ProcessingTimeMs>" + (int)rawData.ProcessingTime.TotalMilliseconds
                                     + "</ProcessingTimeMs><TotalRequestHandlingTimeMs>%TRHT%</TotalRequestHandlingTimeMs></ProcessingDetails>";
 
                                 if (rawData.ValidISBN.Length != 0)
                                 {
-                                    result = "<ISBN><Result>" + rawData.ValidISBN + "</Result>" + details + "</ISBN>";
+                                    result = "<ISBN><Result>" + SecurityElement.Escape(rawData.ValidISBN) + "</Result>" + details + "</ISBN>";
                                 }
                                 else
                                 {
@@ -140,12 +141,12 @@ namespace DataCaptureWebService
             }
             catch(NoValidISBNFoundException e)
             {
-                result = "<Error><Message>" + e.Message + "</Message>" + details + "</Error>";
+                result = "<Error><Message>" + SecurityElement.Escape(e.Message) + "</Message>" + details + "</Error>";
                 rpd.Status = RequestStatus.NoValidISBNFound;
             }
             catch (EmptyRequestException e)
             {
-                result = "<Error><Message>" + e.Message + "</Message>" + details + "</Error>";
+                result = "<Error><Message>" + SecurityElement.Escape(e.Message) + "</Message>" + details + "</Error>";
                 rpd.Status = RequestStatus.Empty;
             }
             catch (ServiceUnavailableException)
@@ -155,7 +156,7 @@ namespace DataCaptureWebService
             }
             catch (Exception e)
             {
-                result = "<Error><Message>" + e.Message + "</Message>" + details + "</Error>";
+                result = "<Error><Message>" + SecurityElement.Escape(e.Message) + "</Message>" + details + "</Error>";
                 rpd.Status = RequestStatus.Error;
             }
             

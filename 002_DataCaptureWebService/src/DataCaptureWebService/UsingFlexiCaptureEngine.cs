@@ -108,10 +108,10 @@ namespace DataCaptureWebService {
                 // Reads the first field group of the first section. Each instance holds the four
                 // fields, and instances are tried in order until one yields a valid ISBN. If none
                 // does, the last instance's values are returned with ValidISBN empty.
-                IFieldInstances instances = doc.Sections.get_Element(0).Children.get_Element(0).Instances;
+                IFieldInstances instances = doc.Sections[0].Children[0].Instances;
                 ISBNProcessingResult isbnPR = new ISBNProcessingResult();
                 for (int instanceIdx = 0; instanceIdx < instances.Count; instanceIdx++) {
-                    IFields fields = instances.get_Element(instanceIdx).Children;
+                    IFields fields = instances[instanceIdx].Children;
                     isbnPR.ISBN_Black = fields.FindByName("ISBN_Black").Value.AsString;
                     isbnPR.ISBN_Inverted = fields.FindByName("ISBN_Inverted").Value.AsString;
                     isbnPR.Barcode = fields.FindByName("Barcode").Value.AsString;

@@ -320,6 +320,7 @@ namespace FCEngine
             }
             catch (Exception e)
             {
+                processorsCache[index] = null;
                 saveError(index, e);
             }
             semaphore.Release();
