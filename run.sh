@@ -9,7 +9,8 @@ root=$(pwd)
 case "${1:-}" in
   002) project=002_DataCaptureWebService/DataCaptureWebService.csproj ;;
   003) project=003_Hello/Hello.csproj; exe=Hello.exe ;;
-  *) echo "usage: $0 NNN, NNN one of: 002 003" >&2; exit 2 ;;
+  006) project=006_Sample/Sample.csproj; exe=MultiCoreProcessing.exe ;;
+  *) echo "usage: $0 NNN, NNN one of: 002 003 006" >&2; exit 2 ;;
 esac
 dotnet build "$project" -nologo -v q -clp:ErrorsOnly
 out="$root/$(dirname "$project")/bin/Debug/net48"

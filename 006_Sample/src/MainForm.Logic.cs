@@ -40,6 +40,8 @@ namespace Sample
 		private class SampleProcessorsPool: FlexiCaptureProcessorsPool
 		{
 			private string documentDefinitionPath;
+			// Set at the end of the constructor: the base constructor starts loading before the path is set.
+			private readonly ManualResetEvent constructed = new ManualResetEvent(false);
 			
 			public SampleProcessorsPool(int count, string _documentDefinitionPath)
 				:base(count, FceConfig.GetCustomerProjectId(), "", 60000)
@@ -48,6 +50,7 @@ namespace Sample
 				AutoRecycleWhenUsageCountExceeds(100);				
 				FailFast = false;
 				documentDefinitionPath = _documentDefinitionPath;
+				constructed.Set();
 			}
 
 			/// <summary>
@@ -55,6 +58,7 @@ namespace Sample
 			/// </summary>
 			protected override void DoConfigureProcessor(IFlexiCaptureProcessor processor, IEngine engine)
 			{
+				constructed.WaitOne();
 				processor.AddDocumentDefinitionFile(documentDefinitionPath);
 				processor.SetAssemblingMode(AssemblingModeEnum.AM_FlexiLayouts);
 
@@ -145,6 +149,8 @@ namespace Sample
 				{
 					filePath = _filePath;
 				}
+
+				private string filePath;
 
 				public string GetFileReference()
 				{
@@ -247,7 +253,7 @@ namespace Sample
 							IDocument doc = processor.RecognizeNextDocument();
 							if (doc != null)
 							{
-								string documentName = Path.GetFileName(doc.Pages.get_Element(0).OriginalImagePath);
+								string documentName = Path.GetFileName(doc.Pages[0].OriginalImagePath);
 								if (doc.DocumentDefinition != null)
 								{
 									trace("Thread " + threadId + ": " + documentName);

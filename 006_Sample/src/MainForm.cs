@@ -87,6 +87,7 @@ namespace Sample
 			SampleImageSource imageSource = new SampleImageSource(imagesFolderTextBox.Text);
 			WorkerThread[] threads = new WorkerThread[numberOfThreads];
 			int i;
+			bool newResult = !hasResultForThreadsCount(numberOfThreads);
 			try
 			{
 				for (i=0; i<threads.Length; i++)
@@ -95,7 +96,7 @@ namespace Sample
 				}
 				// A zero bar appears at once so the chart shows the run in progress. It is filled
 				// in after timing, or removed on cancellation.
-				if (!hasResultForThreadsCount(numberOfThreads))
+				if (newResult)
 				{
 					addPerformanceResult(numberOfThreads, 0);
 				}
@@ -125,7 +126,10 @@ namespace Sample
 				{
 					thread.Join();
 				}
-				deletePerformanceResult(numberOfThreads);
+				if (newResult)
+				{
+					deletePerformanceResult(numberOfThreads);
+				}
 				throw;
 			}
 			// Worker errors surface only after every thread has stopped, and the first one found
@@ -359,7 +363,7 @@ namespace Sample
 				}
 				for (int i=0; i<numberOfCores; i++)
 				{
-					cpuProgressBars[i].Value = (int)performanceCounters[i].NextValue();
+					cpuProgressBars[i].Value = Math.Max(0, Math.Min(100, (int)performanceCounters[i].NextValue()));
 				}
 			}
 			catch (Exception)

@@ -13,8 +13,10 @@ namespace FCEngine
     {
         private readonly List<DocumentDefinition> definitions = new List<DocumentDefinition>();
         private readonly Queue<string> imageFiles = new Queue<string>();
+        private IImageSource imageSource;
         private IProcessingError lastError;
         private IImageLoadingParams imageLoadingParams;
+        private AssemblingModeEnum assemblingMode;
 
         public void AddDocumentDefinitionFile(string FilePath)
         {
@@ -24,6 +26,22 @@ namespace FCEngine
         public void AddImageFile(string FilePath)
         {
             imageFiles.Enqueue(FilePath);
+        }
+
+        /// <summary>
+        /// From now on images come from the source, once the queue is empty.
+        /// </summary>
+        public void SetCustomImageSource(IImageSource ImageSource)
+        {
+            imageSource = ImageSource;
+        }
+
+        /// <summary>
+        /// Kept for the callers that set it: every image file makes one document.
+        /// </summary>
+        public void SetAssemblingMode(AssemblingModeEnum NewValue)
+        {
+            assemblingMode = NewValue;
         }
 
         public void SetImageLoadingParams(IImageLoadingParams ImageLoadingParams)
@@ -38,7 +56,21 @@ namespace FCEngine
         public IDocument RecognizeNextDocument()
         {
             lastError = null;
-            string path = imageFiles.Count > 0 ? imageFiles.Dequeue() : null;
+            string path = null;
+            Stream data = null;
+            if (imageFiles.Count > 0)
+            {
+                path = imageFiles.Dequeue();
+            }
+            else if (imageSource != null)
+            {
+                IFileAdapter file = imageSource.GetNextImageFile();
+                if (file != null)
+                {
+                    path = file.GetFileReference();
+                    data = readAll(file.GetFileStream());
+                }
+            }
             if (path == null)
             {
                 return null;
@@ -46,7 +78,7 @@ namespace FCEngine
             List<Page> pages;
             try
             {
-                pages = Page.Load(path, null);
+                pages = Page.Load(path, data);
             }
             catch (System.Runtime.InteropServices.COMException e)
             {
@@ -58,17 +90,40 @@ namespace FCEngine
             return document;
         }
 
+        /// <summary>
+        /// The bytes of an adapter's stream, or null when it hands over none: then its file
+        /// reference is read.
+        /// </summary>
+        private static Stream readAll(IReadStream stream)
+        {
+            if (stream == null)
+            {
+                return null;
+            }
+            MemoryStream data = new MemoryStream();
+            byte[] chunk;
+            int count;
+            while ((count = stream.Read(out chunk, 65536)) > 0)
+            {
+                data.Write(chunk, 0, count);
+            }
+            stream.Close();
+            data.Position = 0;
+            return data;
+        }
+
         public IProcessingError GetLastProcessingError()
         {
             return lastError;
         }
 
         /// <summary>
-        /// Drops the images still queued and the last error; the definitions stay.
+        /// Drops the images still queued, the image source and the last error; the definitions stay.
         /// </summary>
         public void ResetProcessing()
         {
             imageFiles.Clear();
+            imageSource = null;
             lastError = null;
         }
 
@@ -96,9 +151,7 @@ namespace FCEngine
             }
         }
 
-        public void SetCustomImageSource(IImageSource ImageSource) { throw new NotImplementedException(); }
         public void AddClassificationTreeFile(string FilePath) { throw new NotImplementedException(); }
-        public void SetAssemblingMode(AssemblingModeEnum NewValue) { throw new NotImplementedException(); }
         public void ResumeProcessing(bool Retry) { throw new NotImplementedException(); }
         public void SetForceApplyDocumentDefinition(bool NewValue) { throw new NotImplementedException(); }
         public void AddDocumentDefinition(IDocumentDefinition DocumentDefinition) { throw new NotImplementedException(); }

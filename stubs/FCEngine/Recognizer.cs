@@ -117,6 +117,8 @@ namespace FCEngine
             start.RedirectStandardOutput = true;
             start.RedirectStandardError = true;
             start.StandardOutputEncoding = Encoding.UTF8;
+            // One core for each page: the callers run pages in parallel themselves.
+            start.EnvironmentVariables["OMP_THREAD_LIMIT"] = "1";
             try
             {
                 using (Process tesseract = Process.Start(start))
