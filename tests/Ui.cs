@@ -69,9 +69,10 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs the action while a timer closes each message box it opens; returns their texts.
+        /// Runs the action while a timer closes each message box it opens, and answers a file
+        /// dialog with the given file; returns the message boxes' texts.
         /// </summary>
-        public static List<string> ClosingMessageBoxes(Action action)
+        public static List<string> ClosingMessageBoxes(Action action, string fileToOpen = null)
         {
             List<string> texts = new List<string>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
@@ -84,6 +85,20 @@ namespace Tests
                     {
                         texts.Add(messageOf(form));
                         form.Close();
+                    }
+                    else if (form.GetType().Name == "DialogForm" && fileToOpen != null)
+                    {
+                        foreach (Control control in form.Controls)
+                        {
+                            ComboBox combo = control as ComboBox;
+                            if (combo != null && combo.GetType() == typeof(ComboBox) && combo.DropDownStyle != ComboBoxStyle.DropDownList)
+                                combo.Text = fileToOpen;
+                        }
+                        foreach (Control control in form.Controls)
+                        {
+                            if (control is Button && control.Text == "Open")
+                                ((Button)control).PerformClick();
+                        }
                     }
                 }
             };

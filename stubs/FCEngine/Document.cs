@@ -1,4 +1,5 @@
-// The engine's stand-in (see README): a document, its recognition by its definition and its export.
+// The engine's stand-in (see README): a document, its recognition by its definition, and its
+// fields written to XML (exports and saved batches) and read back.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -12,9 +13,14 @@ namespace FCEngine
     {
         private static int lastId;
 
-        internal Document(List<Page> pages, DocumentDefinition definition, string title)
+        internal Document(List<Page> pages, string title)
+            : this(System.Threading.Interlocked.Increment(ref lastId), pages, null, title)
         {
-            ID = System.Threading.Interlocked.Increment(ref lastId);
+        }
+
+        internal Document(int id, List<Page> pages, DocumentDefinition definition, string title)
+        {
+            ID = id;
             Title = title;
             pageList = pages;
             Pages = new Pages(pages);
@@ -23,7 +29,13 @@ namespace FCEngine
         }
 
         private readonly List<Page> pageList;
-        private readonly DocumentDefinition definitionData;
+        private DocumentDefinition definitionData;
+
+        /// <summary>
+        /// The batch that holds the document and the copy of its image file there, or null.
+        /// </summary>
+        internal Batch Batch;
+        internal string ImageFile;
 
         public int ID { get; private set; }
 
@@ -45,29 +57,26 @@ namespace FCEngine
         /// The first definition whose reference texts are all on the first page (each in its
         /// rectangle, when it has one), or null.
         /// </summary>
-        internal static DocumentDefinition Match(Page page, List<DocumentDefinition> definitions)
+        private static DocumentDefinition match(Page page, List<DocumentDefinition> definitions)
         {
             string pageText = null;
-            lock (page.Bitmap)
+            return definitions.Find(definition => definition.ReferenceTexts.TrueForAll(reference =>
             {
-                return definitions.Find(definition => definition.ReferenceTexts.TrueForAll(reference =>
+                string text;
+                if (reference.Rect.IsEmpty)
                 {
-                    string text;
-                    if (reference.Rect.IsEmpty)
+                    if (pageText == null)
                     {
-                        if (pageText == null)
-                        {
-                            pageText = normalize(Recognizer.Join(Recognizer.ReadPageWords(page.Bitmap)));
-                        }
-                        text = pageText;
+                        pageText = normalize(Recognizer.Join(Recognizer.ReadPageWords(page.Bitmap)));
                     }
-                    else
-                    {
-                        text = normalize(Recognizer.Join(Recognizer.ReadFieldWords(page.Bitmap, definition.ToPage(reference.Rect, 0, page.Bitmap.Size))));
-                    }
-                    return text.Contains(normalize(reference.Name));
-                }));
-            }
+                    text = pageText;
+                }
+                else
+                {
+                    text = normalize(Recognizer.Join(Recognizer.ReadFieldWords(page.Bitmap, definition.ToPage(reference.Rect, 0, page.Bitmap.Size))));
+                }
+                return text.Contains(normalize(reference.Name));
+            }));
         }
 
         private static string normalize(string text)
@@ -76,21 +85,22 @@ namespace FCEngine
         }
 
         /// <summary>
-        /// Reads every field of the definition off the first page.
+        /// Matches the first page to a definition and reads every field of it off that page; a
+        /// document that matches none keeps no fields.
         /// </summary>
-        internal void Recognize()
+        internal void Recognize(List<DocumentDefinition> definitions)
         {
-            if (definitionData == null)
-            {
-                return;
-            }
             Page page = pageList[0];
             List<IField> sections = new List<IField>();
             lock (page.Bitmap)
             {
-                foreach (FieldDefinitionData section in definitionData.Sections)
+                definitionData = match(page, definitions);
+                if (definitionData != null)
                 {
-                    sections.Add(recognizeField(section, page, 0));
+                    foreach (FieldDefinitionData section in definitionData.Sections)
+                    {
+                        sections.Add(recognizeField(section, page, 0));
+                    }
                 }
             }
             Sections = new Fields(sections);
@@ -158,7 +168,8 @@ namespace FCEngine
         }
 
         /// <summary>
-        /// Writes the document as XML: its definition, its image files and every field with its value.
+        /// Writes the document as XML: its definition, its image files and every field with its
+        /// value and where it stands.
         /// </summary>
         internal void Export(string path)
         {
@@ -166,18 +177,29 @@ namespace FCEngine
             settings.Indent = true;
             using (XmlWriter writer = XmlWriter.Create(path, settings))
             {
-                writer.WriteStartElement("Document");
-                writer.WriteAttributeString("DocumentDefinition", definitionData == null ? "" : definitionData.Name);
-                foreach (Page page in pageList)
-                {
-                    writer.WriteElementString("Page", page.OriginalImagePath);
-                }
-                foreach (IField section in (Fields)Sections)
-                {
-                    writeField(writer, section);
-                }
-                writer.WriteEndElement();
+                Write(writer);
             }
+        }
+
+        internal void Write(XmlWriter writer)
+        {
+            writer.WriteStartElement("Document");
+            writer.WriteAttributeString("ID", ID.ToString());
+            writer.WriteAttributeString("Title", Title);
+            writer.WriteAttributeString("DocumentDefinition", definitionData == null ? "" : definitionData.Name);
+            if (ImageFile != null)
+            {
+                writer.WriteAttributeString("ImageFile", ImageFile);
+            }
+            foreach (Page page in pageList)
+            {
+                writer.WriteElementString("Page", page.OriginalImagePath);
+            }
+            foreach (IField section in (Fields)Sections)
+            {
+                writeField(writer, section);
+            }
+            writer.WriteEndElement();
         }
 
         private static void writeField(XmlWriter writer, IField field)
@@ -187,6 +209,16 @@ namespace FCEngine
             if (field.Value != null)
             {
                 writer.WriteAttributeString("Value", field.Value.AsString);
+                writer.WriteAttributeString("Suspicious", field.Value.IsSuspicious ? "true" : "false");
+            }
+            foreach (Block block in (BlocksCollection)field.Blocks)
+            {
+                IRegion region = block.Region;
+                writer.WriteAttributeString("Page", block.Page.Index.ToString());
+                writer.WriteAttributeString("Left", region[0].ToString());
+                writer.WriteAttributeString("Top", region.get_Top(0).ToString());
+                writer.WriteAttributeString("Right", region.get_Right(0).ToString());
+                writer.WriteAttributeString("Bottom", region.get_Bottom(0).ToString());
             }
             if (field.Instances != null)
             {
@@ -210,11 +242,72 @@ namespace FCEngine
             writer.WriteEndElement();
         }
 
+        /// <summary>
+        /// A document as Write wrote it, on pages already read.
+        /// </summary>
+        internal static Document Read(XmlElement element, List<Page> pages, List<DocumentDefinition> definitions)
+        {
+            string definitionName = element.GetAttribute("DocumentDefinition");
+            Document document = new Document(int.Parse(element.GetAttribute("ID")), pages,
+                definitions.Find(definition => definition.Name == definitionName), element.GetAttribute("Title"));
+            document.Sections = new Fields(document.readFields(element, "Field"));
+            return document;
+        }
+
+        private List<IField> readFields(XmlElement parent, string name)
+        {
+            List<IField> fields = new List<IField>();
+            foreach (XmlElement element in parent.SelectNodes(name))
+            {
+                fields.Add(readField(element));
+            }
+            return fields;
+        }
+
+        private Field readField(XmlElement element)
+        {
+            string name = element.GetAttribute("Name");
+            if (element.SelectSingleNode("Instance") != null)
+            {
+                List<IField> instances = new List<IField>();
+                foreach (XmlElement instance in element.SelectNodes("Instance"))
+                {
+                    instances.Add(new Field(name, this, null, readFields(instance, "Field"), null, new IBlock[0]));
+                }
+                return new Field(name, this, null, ((Fields)instances[0].Children).items, new FieldInstances(instances), new IBlock[0]);
+            }
+            FieldValue value = element.HasAttribute("Value") ? new FieldValue(element.GetAttribute("Value"), element.GetAttribute("Suspicious") == "true") : null;
+            List<IBlock> blocks = new List<IBlock>();
+            if (element.HasAttribute("Page"))
+            {
+                blocks.Add(new Block(pageList[int.Parse(element.GetAttribute("Page"))], Rectangle.FromLTRB(
+                    FCEngine.DocumentDefinition.ReadNumber(element, "Left"), FCEngine.DocumentDefinition.ReadNumber(element, "Top"),
+                    FCEngine.DocumentDefinition.ReadNumber(element, "Right"), FCEngine.DocumentDefinition.ReadNumber(element, "Bottom"))));
+            }
+            return new Field(name, this, value, readFields(element, "Field"), null, blocks);
+        }
+
+        /// <summary>
+        /// The stand-in keeps a batch's documents in memory while it is open: nothing to load.
+        /// </summary>
+        public void Open(bool ForWriting)
+        {
+        }
+
+        /// <summary>
+        /// Saving writes the whole batch back to its folder.
+        /// </summary>
+        public void Close(bool SaveChanges)
+        {
+            if (SaveChanges && Batch != null)
+            {
+                Batch.Save();
+            }
+        }
+
         public IRuleErrors RuleErrors { get { return null; } }
         public IAssemblingErrors AssemblingErrors { get { return null; } }
         public LockTypeEnum LockType { get { return LockTypeEnum.ltNone; } }
-        public void Open(bool ForWriting) { throw new NotImplementedException(); }
-        public void Close(bool SaveChanges) { throw new NotImplementedException(); }
         public void Save() { throw new NotImplementedException(); }
         public void CheckRules(IField Field) { throw new NotImplementedException(); }
     }

@@ -20,8 +20,12 @@ namespace FCEngine
             return new ImageLoadingParams();
         }
 
+        public IProject OpenProject(string ProjectPath)
+        {
+            return Project.Open(ProjectPath);
+        }
+
         public IPredefinedLanguages PredefinedLanguages { get { return null; } }
-        public IProject OpenProject(string ProjectPath) { throw new NotImplementedException(); }
         public IImageProcessingTools CreateImageProcessingTools() { throw new NotImplementedException(); }
         public IDocumentDefinition CreateDocumentDefinitionFromAFL(string AflPath, string Language) { throw new NotImplementedException(); }
         public ITrainingBatch CreateTrainingBatch(string FolderPath, string Language) { throw new NotImplementedException(); }

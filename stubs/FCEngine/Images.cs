@@ -45,6 +45,11 @@ namespace FCEngine
         /// </summary>
         internal static List<Page> Load(string path, Stream data)
         {
+            return Load(path, data, path);
+        }
+
+        internal static List<Page> Load(string path, Stream data, string originalImagePath)
+        {
             List<Page> pages = new List<Page>();
             try
             {
@@ -54,7 +59,7 @@ namespace FCEngine
                     for (int i = 0; i < frames; i++)
                     {
                         file.SelectActiveFrame(FrameDimension.Page, i);
-                        pages.Add(new Page(new Bitmap(file), path, i));
+                        pages.Add(new Page(new Bitmap(file), originalImagePath, i));
                     }
                 }
             }
@@ -86,10 +91,33 @@ namespace FCEngine
     public class ImageDocument : IImageDocument
     {
         private readonly PageImage image;
+        private PageImage preview;
 
         internal ImageDocument(Bitmap bitmap)
         {
             image = new PageImage(bitmap);
+        }
+
+        /// <summary>
+        /// The page made 150 pixels wide, for thumbnails.
+        /// </summary>
+        public IImage PreviewImage
+        {
+            get
+            {
+                lock (image)
+                {
+                    if (preview == null)
+                    {
+                        Bitmap bitmap = image.Bitmap;
+                        lock (bitmap)
+                        {
+                            preview = new PageImage(new Bitmap(bitmap, 150, Math.Max(1, bitmap.Height * 150 / bitmap.Width)));
+                        }
+                    }
+                    return preview;
+                }
+            }
         }
 
         public IImage ColorImage
@@ -98,11 +126,6 @@ namespace FCEngine
         }
 
         public IImage BlackWhiteImage
-        {
-            get { return image; }
-        }
-
-        public IImage PreviewImage
         {
             get { return image; }
         }
@@ -115,6 +138,11 @@ namespace FCEngine
         internal PageImage(Bitmap bitmap)
         {
             this.bitmap = bitmap;
+        }
+
+        internal Bitmap Bitmap
+        {
+            get { return bitmap; }
         }
 
         /// <summary>

@@ -85,8 +85,8 @@ namespace FCEngine
                 lastError = new ProcessingError(e.Message);
                 return null;
             }
-            Document document = new Document(pages, FCEngine.Document.Match(pages[0], definitions), Path.GetFileName(EngineError.LocalPath(path)));
-            document.Recognize();
+            Document document = new Document(pages, Path.GetFileName(EngineError.LocalPath(path)));
+            document.Recognize(definitions);
             return document;
         }
 

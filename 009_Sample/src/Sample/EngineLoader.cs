@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Runtime.InteropServices;
 
 namespace Sample {
@@ -23,17 +24,16 @@ namespace Sample {
 		// Flag for LoadLibraryEx: searches dependencies in the folder of the loaded library.
 		private const uint LOAD_WITH_ALTERED_SEARCH_PATH = 0x00000008;
 
-		// This function loads the FCEngine.dll library.
-		[DllImport("kernel32.dll")]
-		static extern IntPtr LoadLibraryEx(string dllToLoad, IntPtr reserved, uint flags);
+		// The engine's exports are the methods of the stand-in's FCEngine.EngineDll (see README):
+		// FCEngine.dll is looked for, not loaded, so a found library has a handle of 1.
+		static IntPtr LoadLibraryEx(string dllToLoad, IntPtr reserved, uint flags) {
+			return File.Exists(dllToLoad) ? new IntPtr(1) : IntPtr.Zero;
+		}
 
-		// This function returns the address of the specified exported dynamic-link library (DLL) function.
-		[DllImport("kernel32.dll")]
-		static extern IntPtr GetProcAddress(IntPtr hModule, string procedureName);
-
-		// This function frees the loaded dynamic-link library (DLL) module and, if necessary, decrements its reference count.
-		[DllImport("kernel32.dll")]
-		static extern bool FreeLibrary(IntPtr hModule);
+		// Nothing was loaded, so nothing is freed.
+		static bool FreeLibrary(IntPtr hModule) {
+			return true;
+		}
 
 		/// Represents a method used to create the IEngineLoader interface.
 		[UnmanagedFunctionPointer(CallingConvention.StdCall)]
@@ -81,32 +81,10 @@ namespace Sample {
 					throw new Exception("Can't load " + fceDllPath);
 				}
 
-				// Gets the IntPtr instance for the GetEngineLoader function.
-				IntPtr getEngineLoaderPtr = GetProcAddress(dllHandle, "GetEngineLoader");
-				if (getEngineLoaderPtr == IntPtr.Zero) {
-					throw new Exception("Can't find GetEngineLoader function");
-				}
-
-				// Gets the IntPtr instance for the DeinitializeEngine function.
-				IntPtr deinitializeEnginePtr = GetProcAddress(dllHandle, "DeinitializeEngine");
-				if (deinitializeEnginePtr == IntPtr.Zero) {
-					throw new Exception("Can't find DeinitializeEngine function");
-				}
-
-				// Gets the IntPtr instance for the DllCanUnloadNow function.
-				IntPtr dllCanUnloadNowPtr = GetProcAddress(dllHandle, "DllCanUnloadNow");
-				if (dllCanUnloadNowPtr == IntPtr.Zero) {
-					throw new Exception("Can't find DllCanUnloadNow function");
-				}
-
-				// Gets the GetEngineLoader function.
-				getEngineLoader = (GetEngineLoader)Marshal.GetDelegateForFunctionPointer(getEngineLoaderPtr, typeof(GetEngineLoader));
-
-				// Gets the DeinitializeEngine function.
-				deinitializeEngine = (DeinitializeEngine)Marshal.GetDelegateForFunctionPointer(deinitializeEnginePtr, typeof(DeinitializeEngine));
-
-				// Gets the DllCanUnloadNow function.
-				dllCanUnloadNow = (DllCanUnloadNow)Marshal.GetDelegateForFunctionPointer(dllCanUnloadNowPtr, typeof(DllCanUnloadNow));
+				// Gets the GetEngineLoader, DeinitializeEngine and DllCanUnloadNow functions.
+				getEngineLoader = FCEngine.EngineDll.GetEngineLoader;
+				deinitializeEngine = FCEngine.EngineDll.DeinitializeEngine;
+				dllCanUnloadNow = FCEngine.EngineDll.DllCanUnloadNow;
 
 
 				// Gets access to the IEngineLoader interface implementation.

@@ -146,8 +146,21 @@ namespace Sample
 			
 			if (dlg.ShowDialog(this) == DialogResult.OK)
 			{
-				projectView.OpenProject(dlg.FileName);
-				this.Text = projectView.Text;
+				try
+				{
+					projectView.OpenProject(dlg.FileName);
+					this.Text = projectView.Text;
+				}
+				catch (System.Exception exception)
+				{
+					// The viewer stays, with the project it showed before.
+					MessageBox.Show(
+						"Couldn't open " + dlg.FileName + ": " + exception.Message,
+						"Error",
+						System.Windows.Forms.MessageBoxButtons.OK,
+						System.Windows.Forms.MessageBoxIcon.Stop
+					);
+				}
 			}
 			
 		} // openProject

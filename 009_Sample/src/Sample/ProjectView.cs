@@ -805,7 +805,7 @@ namespace Sample
 							// Setting AutoScrollPosition to the block's top-left corner brings
 							// that corner to the panel's upper left; the panel clamps values
 							// beyond its range.
-							this.panel.AutoScrollPosition = new Point(block1.Left[0], block1.Top[0]);
+							this.panel.AutoScrollPosition = new Point(block1[0], block1.get_Top(0));
 						}
 						
 					} // if (blocks.Count > 0)

@@ -1,0 +1,335 @@
+// The engine's stand-in (see README): projects, their batches and the batches' documents.
+//
+// A project file (.fcproj) is the stand-in's XML:
+//   <Project Title="...">
+//     <DocumentDefinition Path="Templates\Invoice_eng.fcdot" />    relative to the project's folder
+//   </Project>
+// Each batch is saved as Batches/<ID>/Batch.xml under the project's folder, beside copies of its
+// image files; the batches come back when the project is opened again.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Xml;
+
+namespace FCEngine
+{
+    public class Project : IProject
+    {
+        internal readonly List<DocumentDefinition> Definitions = new List<DocumentDefinition>();
+        internal string Folder;
+        private Batches batches;
+
+        private Project()
+        {
+        }
+
+        public string Path { get; private set; }
+
+        public string Title { get; private set; }
+
+        public IBatches Batches
+        {
+            get { return batches; }
+        }
+
+        internal static Project Open(string path)
+        {
+            string localPath = EngineError.LocalPath(path);
+            XmlDocument xml = new XmlDocument();
+            try
+            {
+                xml.Load(localPath);
+            }
+            catch (Exception e)
+            {
+                throw EngineError.Fail("Can't open project " + path + ": " + e.Message);
+            }
+            if (xml.DocumentElement.Name != "Project")
+            {
+                throw EngineError.Fail("Can't open project " + path + ": it holds no Project.");
+            }
+            Project project = new Project();
+            project.Path = path;
+            project.Folder = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(localPath));
+            project.Title = xml.DocumentElement.GetAttribute("Title");
+            foreach (XmlElement definition in xml.DocumentElement.SelectNodes("DocumentDefinition"))
+            {
+                project.Definitions.Add(DocumentDefinition.Load(System.IO.Path.Combine(project.Folder, EngineError.LocalPath(definition.GetAttribute("Path")))));
+            }
+            List<IBatch> saved = new List<IBatch>();
+            string batchesFolder = System.IO.Path.Combine(project.Folder, "Batches");
+            if (Directory.Exists(batchesFolder))
+            {
+                foreach (string folder in Directory.GetDirectories(batchesFolder))
+                {
+                    saved.Add(Batch.Read(project, folder));
+                }
+                saved.Sort((a, b) => a.ID.CompareTo(b.ID));
+            }
+            project.batches = new Batches(project, saved);
+            return project;
+        }
+
+        /// <summary>
+        /// Closes the batches that are still open, saving them.
+        /// </summary>
+        public void Close()
+        {
+            foreach (Batch batch in batches)
+            {
+                batch.Close();
+            }
+        }
+
+        public string ID { get { return null; } }
+        public IPredefinedLanguages LanguageDatabase { get { return null; } }
+        public IDocumentDefinitions DocumentDefinitions { get { return null; } }
+        public IProjectProperties Properties { get { return null; } }
+        public string Comment { get { return null; } }
+        public string Password { get { return null; } }
+        public IStringsCollection Errors { get { return null; } }
+        public IStringsCollection Warnings { get { return null; } }
+        public IBatchTypes BatchTypes { get { return null; } }
+        public void ImportImages(IImageImportParams ImportParams, IBatch StartBatch, IDocument StartDoc) { throw new NotImplementedException(); }
+        public void ApplyDocumentDefinitions(IIntsCollection BatchIds, bool Incremental) { throw new NotImplementedException(); }
+        public void Recognize(IIntsCollection BatchIds, RecognitionModeEnum RecognitionMode) { throw new NotImplementedException(); }
+        public void Export(IIntsCollection BatchIds, IExportParams ExportParams) { throw new NotImplementedException(); }
+        public IVerificationSession StartVerification(IIntsCollection Batches) { throw new NotImplementedException(); }
+    }
+
+    public class Batches : ItemList<IBatch>, IBatches
+    {
+        private readonly Project project;
+
+        internal Batches(Project project, IEnumerable<IBatch> batches)
+            : base(batches)
+        {
+            this.project = project;
+        }
+
+        /// <summary>
+        /// A new, empty batch, saved at once.
+        /// </summary>
+        public IBatch AddNew(string Title)
+        {
+            int id = 1;
+            foreach (IBatch batch in items)
+            {
+                id = Math.Max(id, batch.ID + 1);
+            }
+            Batch added = new Batch(project, id, Title);
+            added.Save();
+            items.Add(added);
+            return added;
+        }
+    }
+
+    /// <summary>
+    /// Its documents are in memory while it is open; Close saves them and lets them go.
+    /// </summary>
+    public class Batch : IBatch
+    {
+        private readonly Project project;
+        private readonly string folder;
+        private Documents documents;
+        private string title;
+
+        internal Batch(Project project, int id, string title)
+        {
+            this.project = project;
+            ID = id;
+            this.title = title;
+            folder = System.IO.Path.Combine(project.Folder, "Batches", id.ToString());
+        }
+
+        public int ID { get; private set; }
+
+        public string Title
+        {
+            get { return title; }
+            set
+            {
+                title = value;
+                if (documents != null)
+                {
+                    Save();
+                }
+            }
+        }
+
+        public IProject Project
+        {
+            get { return project; }
+        }
+
+        public bool IsOpen
+        {
+            get { return documents != null; }
+        }
+
+        /// <summary>
+        /// null while the batch is closed.
+        /// </summary>
+        public IDocuments Documents
+        {
+            get { return documents; }
+        }
+
+        internal static Batch Read(Project project, string folder)
+        {
+            XmlElement root = load(folder);
+            return new Batch(project, int.Parse(root.GetAttribute("ID")), root.GetAttribute("Title"));
+        }
+
+        private static XmlElement load(string folder)
+        {
+            XmlDocument xml = new XmlDocument();
+            try
+            {
+                xml.Load(System.IO.Path.Combine(folder, "Batch.xml"));
+            }
+            catch (Exception e)
+            {
+                throw EngineError.Fail("Can't read batch " + folder + ": " + e.Message);
+            }
+            return xml.DocumentElement;
+        }
+
+        /// <summary>
+        /// Reads the documents back from the batch's folder.
+        /// </summary>
+        public void Open()
+        {
+            if (documents != null)
+            {
+                return;
+            }
+            List<IDocument> read = new List<IDocument>();
+            if (File.Exists(System.IO.Path.Combine(folder, "Batch.xml")))
+            {
+                foreach (XmlElement element in load(folder).SelectNodes("Document"))
+                {
+                    string imageFile = element.GetAttribute("ImageFile");
+                    List<Page> pages = Page.Load(System.IO.Path.Combine(folder, imageFile), null, element.SelectSingleNode("Page").InnerText);
+                    Document document = Document.Read(element, pages, project.Definitions);
+                    document.Batch = this;
+                    document.ImageFile = imageFile;
+                    read.Add(document);
+                }
+            }
+            documents = new Documents(read);
+        }
+
+        public void Close()
+        {
+            if (documents != null)
+            {
+                Save();
+                documents = null;
+            }
+        }
+
+        /// <summary>
+        /// One document for the image file, with a page for each of its frames; the file is
+        /// copied into the batch's folder.
+        /// </summary>
+        public void AddImage(string Path)
+        {
+            requireOpen();
+            int id = 1;
+            foreach (IDocument document in documents)
+            {
+                id = Math.Max(id, document.ID + 1);
+            }
+            string name = System.IO.Path.GetFileName(EngineError.LocalPath(Path));
+            string imageFile = "Images/" + id + "_" + name;
+            Page.Load(Path, null);
+            Directory.CreateDirectory(System.IO.Path.Combine(folder, "Images"));
+            File.Copy(EngineError.LocalPath(Path), System.IO.Path.Combine(folder, imageFile), true);
+            Document added = new Document(id, Page.Load(System.IO.Path.Combine(folder, imageFile), null, Path), null, name);
+            added.Batch = this;
+            added.ImageFile = imageFile;
+            documents.items.Add(added);
+            Save();
+        }
+
+        /// <summary>
+        /// Matches and recognizes the documents with the given IDs, or all of them.
+        /// </summary>
+        public void Recognize(IIntsCollection DocIds, RecognitionModeEnum Mode, ISectionDefinitionsCollection Sections)
+        {
+            requireOpen();
+            foreach (Document document in documents)
+            {
+                if (DocIds == null || contains(DocIds, document.ID))
+                {
+                    document.Recognize(project.Definitions);
+                }
+            }
+            Save();
+        }
+
+        private static bool contains(IIntsCollection ids, int id)
+        {
+            for (int i = 0; i < ids.Count; i++)
+            {
+                if (ids[i] == id)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        private void requireOpen()
+        {
+            if (documents == null)
+            {
+                throw EngineError.Fail("Batch " + title + " is not open.");
+            }
+        }
+
+        internal void Save()
+        {
+            Directory.CreateDirectory(folder);
+            XmlWriterSettings settings = new XmlWriterSettings();
+            settings.Indent = true;
+            using (XmlWriter writer = XmlWriter.Create(System.IO.Path.Combine(folder, "Batch.xml"), settings))
+            {
+                writer.WriteStartElement("Batch");
+                writer.WriteAttributeString("ID", ID.ToString());
+                writer.WriteAttributeString("Title", title);
+                if (documents != null)
+                {
+                    foreach (Document document in documents)
+                    {
+                        document.Write(writer);
+                    }
+                }
+                writer.WriteEndElement();
+            }
+        }
+
+        public IStringsCollection Errors { get { return null; } }
+        public IStringsCollection Warnings { get { return null; } }
+        public IBatchType Type { get { return null; } }
+        public string Comment { get { return null; } set { throw new NotImplementedException(); } }
+        public void Scan(bool Multiple, IScanningProfile Profile, int DocID) { throw new NotImplementedException(); }
+        public void AddImages(IStringsCollection Files, int DocID, IImageLoadingParams LoadingParams, IImageGroupingParams GroupingParams, IStringsCollection PasswordProtectedPdf, IIntsCollection DocIds) { throw new NotImplementedException(); }
+        public void ApplyDocumentDefinitions(IIntsCollection DocIds, bool Incremental, ISectionDefinitionsCollection Sections) { throw new NotImplementedException(); }
+        public void ForceApplyDocumentDefinition(IIntsCollection PageIds, ISectionDefinition Section) { throw new NotImplementedException(); }
+        public void CheckRules(IIntsCollection DocIds) { throw new NotImplementedException(); }
+        public IVerificationSession StartVerification(IIntsCollection DocIds) { throw new NotImplementedException(); }
+        public void Export(IIntsCollection DocIds, IExportParams Params) { throw new NotImplementedException(); }
+        public void DeleteRecognitionResults(IIntsCollection DocIds) { throw new NotImplementedException(); }
+        public void Disassemble(IIntsCollection DocIds) { throw new NotImplementedException(); }
+    }
+
+    public class Documents : ItemList<IDocument>, IDocuments
+    {
+        internal Documents(IEnumerable<IDocument> documents)
+            : base(documents)
+        {
+        }
+    }
+}
