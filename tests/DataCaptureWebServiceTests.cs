@@ -97,7 +97,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AnISBNWithAWrongCheckDigitIsNoValidISBNWithTheRawValues()
+        public void AnIncompleteISBNIsNoValidISBNAndKeepsTheRawValues()
         {
             byte[] data;
             using (Bitmap book = new Bitmap(Path.Combine(images, "ISBN (photo)", "Book_03.jpg")))

@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using System.Xml;
 
 namespace FCEngine
 {
@@ -60,6 +61,27 @@ namespace FCEngine
         public static COMException Fail(string message)
         {
             return new COMException(message, E_FAIL);
+        }
+
+        /// <summary>
+        /// The root element of one of the stand-in's XML files; what names the file in the errors.
+        /// </summary>
+        public static XmlElement LoadXml(string path, string what, string rootName)
+        {
+            XmlDocument xml = new XmlDocument();
+            try
+            {
+                xml.Load(LocalPath(path));
+            }
+            catch (Exception e)
+            {
+                throw Fail("Can't open " + what + " " + path + ": " + e.Message);
+            }
+            if (xml.DocumentElement.Name != rootName)
+            {
+                throw Fail("Can't open " + what + " " + path + ": it holds no " + rootName + ".");
+            }
+            return xml.DocumentElement;
         }
 
         /// <summary>

@@ -36,21 +36,7 @@ namespace FCEngine
 
         internal static DocumentDefinition Load(string path)
         {
-            string localPath = EngineError.LocalPath(path);
-            XmlDocument xml = new XmlDocument();
-            try
-            {
-                xml.Load(localPath);
-            }
-            catch (Exception e)
-            {
-                throw EngineError.Fail("Can't open document definition " + path + ": " + e.Message);
-            }
-            XmlElement root = xml.DocumentElement;
-            if (root.Name != "DocumentDefinition")
-            {
-                throw EngineError.Fail("Can't open document definition " + path + ": it holds no DocumentDefinition.");
-            }
+            XmlElement root = EngineError.LoadXml(path, "document definition", "DocumentDefinition");
             DocumentDefinition definition = new DocumentDefinition();
             definition.Name = root.GetAttribute("Name");
             definition.Language = root.GetAttribute("Language");

@@ -34,25 +34,12 @@ namespace FCEngine
 
         internal static Project Open(string path)
         {
-            string localPath = EngineError.LocalPath(path);
-            XmlDocument xml = new XmlDocument();
-            try
-            {
-                xml.Load(localPath);
-            }
-            catch (Exception e)
-            {
-                throw EngineError.Fail("Can't open project " + path + ": " + e.Message);
-            }
-            if (xml.DocumentElement.Name != "Project")
-            {
-                throw EngineError.Fail("Can't open project " + path + ": it holds no Project.");
-            }
+            XmlElement root = EngineError.LoadXml(path, "project", "Project");
             Project project = new Project();
             project.Path = path;
-            project.Folder = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(localPath));
-            project.Title = xml.DocumentElement.GetAttribute("Title");
-            foreach (XmlElement definition in xml.DocumentElement.SelectNodes("DocumentDefinition"))
+            project.Folder = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(EngineError.LocalPath(path)));
+            project.Title = root.GetAttribute("Title");
+            foreach (XmlElement definition in root.SelectNodes("DocumentDefinition"))
             {
                 project.Definitions.Add(DocumentDefinition.Load(System.IO.Path.Combine(project.Folder, EngineError.LocalPath(definition.GetAttribute("Path")))));
             }
@@ -183,16 +170,7 @@ namespace FCEngine
 
         private static XmlElement load(string folder)
         {
-            XmlDocument xml = new XmlDocument();
-            try
-            {
-                xml.Load(System.IO.Path.Combine(folder, "Batch.xml"));
-            }
-            catch (Exception e)
-            {
-                throw EngineError.Fail("Can't read batch " + folder + ": " + e.Message);
-            }
-            return xml.DocumentElement;
+            return EngineError.LoadXml(System.IO.Path.Combine(folder, "Batch.xml"), "batch", "Batch");
         }
 
         /// <summary>
