@@ -39,11 +39,11 @@ namespace FCEngine
     /// </summary>
     public class OutprocLoaderClass : InprocLoaderClass, IWorkProcessControl
     {
-        private int parentProcessId;
-
+        /// <summary>
+        /// The engine runs in this process, so it ends with its parent anyway.
+        /// </summary>
         public void SetParentProcessId(int ID)
         {
-            parentProcessId = ID;
         }
 
         public void SetPriorityClass(int DwPriorityClass) { throw new NotImplementedException(); }

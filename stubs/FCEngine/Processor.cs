@@ -15,8 +15,6 @@ namespace FCEngine
         private readonly Queue<string> imageFiles = new Queue<string>();
         private IImageSource imageSource;
         private IProcessingError lastError;
-        private IImageLoadingParams imageLoadingParams;
-        private AssemblingModeEnum assemblingMode;
 
         public void AddDocumentDefinitionFile(string FilePath)
         {
@@ -37,16 +35,17 @@ namespace FCEngine
         }
 
         /// <summary>
-        /// Kept for the callers that set it: every image file makes one document.
+        /// Accepted for the callers that set it: every image file makes one document.
         /// </summary>
         public void SetAssemblingMode(AssemblingModeEnum NewValue)
         {
-            assemblingMode = NewValue;
         }
 
+        /// <summary>
+        /// Accepted for the callers that set it: images are read as they are.
+        /// </summary>
         public void SetImageLoadingParams(IImageLoadingParams ImageLoadingParams)
         {
-            imageLoadingParams = ImageLoadingParams;
         }
 
         /// <summary>

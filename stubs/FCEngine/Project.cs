@@ -221,10 +221,10 @@ namespace FCEngine
             }
             string name = System.IO.Path.GetFileName(EngineError.LocalPath(Path));
             string imageFile = "Images/" + id + "_" + name;
-            Page.Load(Path, null);
+            List<Page> pages = Page.Load(Path, null);
             Directory.CreateDirectory(System.IO.Path.Combine(folder, "Images"));
             File.Copy(EngineError.LocalPath(Path), System.IO.Path.Combine(folder, imageFile), true);
-            Document added = new Document(id, Page.Load(System.IO.Path.Combine(folder, imageFile), null, Path), null, name);
+            Document added = new Document(id, pages, null, name);
             added.Batch = this;
             added.ImageFile = imageFile;
             documents.items.Add(added);
