@@ -25,6 +25,14 @@ namespace FCEngine
             return Project.Open(ProjectPath);
         }
 
+        /// <summary>
+        /// A new, empty region.
+        /// </summary>
+        public IRegion CreateRegion()
+        {
+            return new Region();
+        }
+
         public IPredefinedLanguages PredefinedLanguages { get { return null; } }
         public IImageProcessingTools CreateImageProcessingTools() { throw new NotImplementedException(); }
         public IDocumentDefinition CreateDocumentDefinitionFromAFL(string AflPath, string Language) { throw new NotImplementedException(); }
@@ -32,7 +40,6 @@ namespace FCEngine
         public ITrainingBatch OpenTrainingBatch(string FolderPath) { throw new NotImplementedException(); }
         public IIntsCollection CreateIntsCollection() { throw new NotImplementedException(); }
         public IFieldValuesCollection CreateFieldValuesCollection() { throw new NotImplementedException(); }
-        public IRegion CreateRegion() { throw new NotImplementedException(); }
         public ICharParams CreateCharParams() { throw new NotImplementedException(); }
         public IText CreateText(string Text, ICharParams CharParams) { throw new NotImplementedException(); }
     }

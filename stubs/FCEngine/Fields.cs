@@ -151,6 +151,10 @@ namespace FCEngine
     {
         private readonly List<Rectangle> rects = new List<Rectangle>();
 
+        internal Region()
+        {
+        }
+
         internal Region(Rectangle rect)
         {
             rects.Add(rect);
@@ -186,19 +190,141 @@ namespace FCEngine
             get { return rects.Count == 0; }
         }
 
-        public IRectangle BoundingRectangle { get { return null; } }
-        public void AddRect(int Left, int Top, int Right, int Bottom) { throw new NotImplementedException(); }
-        public void MakeEmpty() { throw new NotImplementedException(); }
-        public void CopyFrom(IRegion From) { throw new NotImplementedException(); }
+        internal Rectangle Bounds
+        {
+            get
+            {
+                Rectangle bounds = Rectangle.Empty;
+                foreach (Rectangle rect in rects)
+                {
+                    bounds = bounds.IsEmpty ? rect : Rectangle.Union(bounds, rect);
+                }
+                return bounds;
+            }
+        }
+
+        /// <summary>
+        /// The smallest rectangle that holds every rectangle of the region; a new object each time.
+        /// </summary>
+        public IRectangle BoundingRectangle
+        {
+            get { return new RectangleValue(Bounds); }
+        }
+
+        public void AddRect(int Left, int Top, int Right, int Bottom)
+        {
+            if (Right < Left || Bottom < Top)
+            {
+                throw EngineError.Fail("Can't add rectangle (" + Left + ", " + Top + ", " + Right + ", " + Bottom + ") to a region: its sides are reversed.");
+            }
+            rects.Add(Rectangle.FromLTRB(Left, Top, Right, Bottom));
+        }
+
+        public void MakeEmpty()
+        {
+            rects.Clear();
+        }
+
+        public void CopyFrom(IRegion From)
+        {
+            rects.Clear();
+            rects.AddRange(rectanglesOf(From));
+        }
+
+        /// <summary>
+        /// The same points, however the rectangles are cut.
+        /// </summary>
+        public bool IsEqual(IRegion Region)
+        {
+            return IsRegionInRegion(Region) && toRegion(Region).IsRegionInRegion(this);
+        }
+
+        /// <summary>
+        /// True when every point of the given region lies in this one.
+        /// </summary>
+        public bool IsRegionInRegion(IRegion Region)
+        {
+            using (System.Drawing.Region rest = toDrawingRegion(rectanglesOf(Region)))
+            using (System.Drawing.Region self = toDrawingRegion(rects))
+            using (Bitmap scratch = new Bitmap(1, 1))
+            using (Graphics graphics = Graphics.FromImage(scratch))
+            {
+                rest.Exclude(self);
+                return rest.IsEmpty(graphics);
+            }
+        }
+
+        public bool IsRectInRegion(int Left, int Top, int Right, int Bottom)
+        {
+            return IsRegionInRegion(new Region(Rectangle.FromLTRB(Left, Top, Right, Bottom)));
+        }
+
+        public bool IsPointInRegion(int X, int Y)
+        {
+            return rects.Exists(rect => rect.Contains(X, Y));
+        }
+
+        public bool HasIntersectionWithRect(int Left, int Top, int Right, int Bottom)
+        {
+            Rectangle other = Rectangle.FromLTRB(Left, Top, Right, Bottom);
+            return rects.Exists(rect => rect.IntersectsWith(other));
+        }
+
+        public bool HasIntersectionWithRegion(IRegion Region)
+        {
+            return rectanglesOf(Region).Exists(other => HasIntersectionWithRect(other.Left, other.Top, other.Right, other.Bottom));
+        }
+
+        private static List<Rectangle> rectanglesOf(IRegion region)
+        {
+            List<Rectangle> result = new List<Rectangle>();
+            for (int i = 0; i < region.Count; i++)
+            {
+                result.Add(Rectangle.FromLTRB(region[i], region.get_Top(i), region.get_Right(i), region.get_Bottom(i)));
+            }
+            return result;
+        }
+
+        private static Region toRegion(IRegion region)
+        {
+            Region result = new Region();
+            result.rects.AddRange(rectanglesOf(region));
+            return result;
+        }
+
+        private static System.Drawing.Region toDrawingRegion(List<Rectangle> rectangles)
+        {
+            System.Drawing.Region region = new System.Drawing.Region();
+            region.MakeEmpty();
+            foreach (Rectangle rect in rectangles)
+            {
+                region.Union(rect);
+            }
+            return region;
+        }
+
         public void SaveToFile(string Path) { throw new NotImplementedException(); }
         public void LoadFromFile(string Path) { throw new NotImplementedException(); }
         public IHandle SaveToMemory() { throw new NotImplementedException(); }
         public void LoadFromMemory(long HGlobal) { throw new NotImplementedException(); }
-        public bool IsEqual(IRegion Region) { throw new NotImplementedException(); }
-        public bool IsRegionInRegion(IRegion Region) { throw new NotImplementedException(); }
-        public bool IsRectInRegion(int Left, int Top, int Right, int Bottom) { throw new NotImplementedException(); }
-        public bool IsPointInRegion(int X, int Y) { throw new NotImplementedException(); }
-        public bool HasIntersectionWithRegion(IRegion Region) { throw new NotImplementedException(); }
-        public bool HasIntersectionWithRect(int Left, int Top, int Right, int Bottom) { throw new NotImplementedException(); }
+    }
+
+    public class RectangleValue : IRectangle
+    {
+        internal RectangleValue(Rectangle rect)
+        {
+            Left = rect.Left;
+            Top = rect.Top;
+            Right = rect.Right;
+            Bottom = rect.Bottom;
+        }
+
+        public int Left { get; set; }
+
+        public int Top { get; set; }
+
+        public int Right { get; set; }
+
+        public int Bottom { get; set; }
     }
 }
