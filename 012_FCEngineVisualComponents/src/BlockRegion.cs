@@ -155,7 +155,7 @@ namespace FCEngine.VisualComponents
                     return false;
 
                 Rectangle engineBlockBounds =
-                    Rectangle.FromLTRB(EngineBlock.Region.get_Left(0), EngineBlock.Region.get_Top(0),
+                    Rectangle.FromLTRB(EngineBlock.Region[0], EngineBlock.Region.get_Top(0),
                     EngineBlock.Region.get_Right(0), EngineBlock.Region.get_Bottom(0));
 
                 return engineBlockBounds == BlockBounds;
@@ -191,7 +191,7 @@ namespace FCEngine.VisualComponents
             _engineBlock = engineBlock;
 
             _blockBounds =
-                Rectangle.FromLTRB(engineBlock.Region.get_Left(regionIndex), engineBlock.Region.get_Top(regionIndex),
+                Rectangle.FromLTRB(engineBlock.Region[regionIndex], engineBlock.Region.get_Top(regionIndex),
                                                             engineBlock.Region.get_Right(regionIndex), engineBlock.Region.get_Bottom(regionIndex));
 
             _blockOffsetScaledBounds = _blockBounds;
@@ -214,7 +214,7 @@ namespace FCEngine.VisualComponents
             _engineBlock = engineBlock;
 
             _blockBounds =
-                Rectangle.FromLTRB(engineBlock.Region.get_Left(_regionIndex), engineBlock.Region.get_Top(_regionIndex),
+                Rectangle.FromLTRB(engineBlock.Region[_regionIndex], engineBlock.Region.get_Top(_regionIndex),
                 engineBlock.Region.get_Right(_regionIndex), engineBlock.Region.get_Bottom(_regionIndex));
 
             _blockOffsetScaledBounds = _blockBounds;
@@ -284,7 +284,7 @@ namespace FCEngine.VisualComponents
         public virtual void UpdateFromEngineRegion()
         {
             Rectangle newBounds =
-                Rectangle.FromLTRB(_engineBlock.Region.get_Left(_regionIndex), _engineBlock.Region.get_Top(_regionIndex),
+                Rectangle.FromLTRB(_engineBlock.Region[_regionIndex], _engineBlock.Region.get_Top(_regionIndex),
                     _engineBlock.Region.get_Right(_regionIndex), _engineBlock.Region.get_Bottom(_regionIndex));
 
             if (_blockBounds != newBounds)

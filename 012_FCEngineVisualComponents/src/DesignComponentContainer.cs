@@ -20,7 +20,7 @@ namespace FCEngine.VisualComponents
         /// <summary>
         /// all designers information
         /// </summary>
-        public IDictionary Designers { get { return _designers; } }
+        public System.Collections.IDictionary Designers { get { return _designers; } }
         
         /// <summary>
         /// The first component added to the container (In our case the DesginFormView)

@@ -534,16 +534,16 @@ namespace FCEngine.VisualComponents
 						Undo();
 						break;
 					case Commands.ZoomIn:
-						_imageView.Commands[ImageView.ImageViewCommand.ZoomIn].Invoke();
+						_imageView.Commands[ImageView.ImageViewCommand.ZoomIn].ForceExecute();
 						break;
 					case Commands.ZoomOut:
-						_imageView.Commands[ImageView.ImageViewCommand.ZoomOut].Invoke();
+						_imageView.Commands[ImageView.ImageViewCommand.ZoomOut].ForceExecute();
 						break;
 					case Commands.RecognizeBlock:
-						_imageView.Commands[ImageView.ImageViewCommand.RecognizeBlock].Invoke();
+						_imageView.Commands[ImageView.ImageViewCommand.RecognizeBlock].ForceExecute();
 						break;
 					case Commands.AutoRecognizeBlocks:
-						_imageView.Commands[ImageView.ImageViewCommand.AutoRecognizeBlocks].Invoke();
+						_imageView.Commands[ImageView.ImageViewCommand.AutoRecognizeBlocks].ForceExecute();
 						break;
 					default:
 						throw new System.ArgumentException(string.Format(Localizer.Error_CommandNotSupported, command.ToString()));

@@ -39,7 +39,7 @@ namespace FCEngine.VisualComponents
             // Setting Page refreshes the labels immediately, so the labels must already exist;
             // InitializeComponent has run via this().
             Page = page;
-            DocumentControl = documentControl;
+            ParentDocumentControl = DocumentControl = documentControl;
         }
 
         public Image ThumbnailImage
@@ -174,7 +174,7 @@ namespace FCEngine.VisualComponents
             AssemblingErrorControlType controlType = AssemblingErrorControl.GetControlTypeForAssemblingError(pageAssemblingError);
             AssemblingErrorControl assemblingErrorControl = null;
 
-            if (controlType != AssemblingErrorControlType.None)
+            if (controlType != AssemblingErrorControlType.NoControl)
             {
                 if (!_assemblingErrorControlDictionary.TryGetValue(controlType, out assemblingErrorControl))
                 {

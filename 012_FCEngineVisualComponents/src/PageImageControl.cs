@@ -70,8 +70,8 @@ namespace FCEngine.VisualComponents {
 			IImageDocument imageDocument = page.Image;
 			IImage image = imageDocument.ColorImage;
 			Image img = getImage(image);
-			Marshal.ReleaseComObject(image);
-			Marshal.ReleaseComObject(imageDocument);
+			if (Marshal.IsComObject(image)) Marshal.ReleaseComObject(image);
+			if (Marshal.IsComObject(imageDocument)) Marshal.ReleaseComObject(imageDocument);
 
 			// The control takes the image's pixel size. OriginalSize keeps that size after later
 			// resizes, and StretchImage scales the picture to fit.

@@ -139,7 +139,7 @@ namespace FCEngine.VisualComponents
             Image resultImage = getPagePreviewImage(imageDocument);
             // The COM reference is released right after the bitmap is copied out, so nothing keeps
             // the image document alive.
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(imageDocument);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(imageDocument)) System.Runtime.InteropServices.Marshal.ReleaseComObject(imageDocument);
             return resultImage;
         }
 
@@ -162,7 +162,7 @@ namespace FCEngine.VisualComponents
             if (previewImage != null)
             {
                 resultImage = getImage(previewImage);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(previewImage);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(previewImage)) System.Runtime.InteropServices.Marshal.ReleaseComObject(previewImage);
             }
 
             return resultImage;

@@ -81,7 +81,7 @@ namespace FCEngine.VisualComponents
         private static Rectangle getBoundsFromBlock(IBlock block)
         {
             // Region coordinates are read at index 0 only.
-            return Rectangle.FromLTRB(block.Region.get_Left(0), block.Region.get_Top(0), block.Region.get_Right(0), block.Region.get_Bottom(0));
+            return Rectangle.FromLTRB(block.Region[0], block.Region.get_Top(0), block.Region.get_Right(0), block.Region.get_Bottom(0));
         }
     }
 }

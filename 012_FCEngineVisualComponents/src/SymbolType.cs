@@ -10,8 +10,4 @@ namespace FCEngine.VisualComponents
     /// Used as a presenter's state, with Editing and Updating as the only two values.
     /// </summary>
     internal enum PresenterState { Editing, Updating }
-    /// <summary>
-    /// Specifies whether text field presenter shows one line or many lines
-    /// </summary>
-    internal enum TextFieldPresenterSizeType { SingleLine, MultiLine }
 }

@@ -10,7 +10,7 @@ using FCEngine.VisualComponents.TextFieldVerification.Commands;
 namespace FCEngine.VisualComponents
 {
     /// <summary>
-    /// Enum to dscribe the size type of the richtextbox.
+    /// Specifies whether text field presenter shows one line or many lines.
     /// </summary>
     internal enum TextFieldPresenterSizeType
     {

@@ -1,0 +1,8 @@
+using System;
+
+namespace FCEngine.VisualComponents
+{
+    internal class TableBlockDesigner : CompositeBlockDesigner
+    {
+    }
+}

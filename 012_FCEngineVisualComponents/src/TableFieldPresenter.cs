@@ -1,0 +1,10 @@
+using System;
+using System.Drawing;
+
+namespace FCEngine.VisualComponents
+{
+    internal class TableFieldPresenter : FieldPresenterBase
+    {
+        public Rectangle SelectCell(IField field) { throw new NotImplementedException(); }
+    }
+}
