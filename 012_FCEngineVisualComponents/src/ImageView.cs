@@ -19,6 +19,15 @@ namespace FCEngine.VisualComponents
             AutoRecognizeBlocks,
         }
 
+        public ImageView()
+        {
+            Commands = new Dictionary<ImageViewCommand, Command>();
+            foreach (ImageViewCommand command in Enum.GetValues(typeof(ImageViewCommand)))
+            {
+                Commands[command] = new Command();
+            }
+        }
+
         public event EventHandler SelectionChanged;
         public event EventHandler AutoRecognizeChanged;
         public event EventHandler FieldDoubleClick;
@@ -29,11 +38,12 @@ namespace FCEngine.VisualComponents
         public IUndoable UndoRedoStack { get; set; }
         public IBlock[] SelectedBlocks { get; set; }
         public bool AutoRecognizeBlocks { get; set; }
-        public float ScalePercent { get { throw new NotImplementedException(); } }
-        public Dictionary<ImageViewCommand, Command> Commands { get { throw new NotImplementedException(); } }
-        public void Close() { throw new NotImplementedException(); }
-        public void ScrollToPage(IPage page) { throw new NotImplementedException(); }
-        public void SelectFirstModifiedBlock() { throw new NotImplementedException(); }
-        public void UpdateImageView() { throw new NotImplementedException(); }
+        // Placeholders until the image view is written: they do nothing.
+        public float ScalePercent { get { return 100; } }
+        public Dictionary<ImageViewCommand, Command> Commands { get; private set; }
+        public void Close() { }
+        public void ScrollToPage(IPage page) { }
+        public void SelectFirstModifiedBlock() { }
+        public void UpdateImageView() { }
     }
 }
