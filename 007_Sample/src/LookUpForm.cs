@@ -123,10 +123,12 @@ namespace Sample {
             InitializeComponent();
             invoiceSettings = _invoiceSettings;
             isVendorSearch = _isVendorSearch;
+            Text = isVendorSearch ? "Find Vendor" : "Find Business Unit";
         }
 
         private void findButton_Click(object sender, EventArgs e) {
             string query = queryTextBox.Text;
+            okButton.Enabled = false;
             ILookUpResult lookUpResult = null;
             if (isVendorSearch)
                 lookUpResult = invoiceSettings.VendorRecords.LookUp(query);

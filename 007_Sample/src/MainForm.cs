@@ -164,6 +164,7 @@ namespace Sample
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    updateControlsState();
                     return;
                 } 
                 // DocumentView filling caused by document assigning. The document is already opened.
@@ -202,6 +203,8 @@ namespace Sample
                 // The document should be closed with "false" parameter.
                 currentDocument.Close(false);
                 currentDocument = null;
+                documentDefinition = null;
+                invoiceWrapper = null;
             }
         }
 
@@ -291,6 +294,7 @@ namespace Sample
         private void batchView_CommandExecuting(object sender, BatchViewCommandExecutingEventArgs e)
         {
             closeCurrentDocument(true);
+            updateControlsState();
         }
 
         /// <summary>
@@ -359,7 +363,9 @@ namespace Sample
             String srcDir = getOriginalProjectFolder();
             String destDir = getTrainedProjectFolder();
 
-            CopyDirectory(srcDir, destDir);
+            closeProject();
+            if (!CopyDirectory(srcDir, destDir))
+                return;
             loadTrainedProjectButton.Enabled = true;
             loadTrainedProject();
         }
@@ -385,14 +391,14 @@ namespace Sample
         /// without overwrite never meets an existing file. If the source is missing, a message is
         /// shown and the destination is left untouched.
         /// </summary>
-        static void CopyDirectory(string sourceDirName, string destDirName)
+        static bool CopyDirectory(string sourceDirName, string destDirName)
         {
             // Get the subdirectories for the specified directory.
             DirectoryInfo dir = new DirectoryInfo(sourceDirName);
             if (!dir.Exists)
             {
                 MessageBox.Show("Source directory doesn't exist or couldn't be found: " + sourceDirName);
-                return;
+                return false;
             }
 
             // If the destination directory exists, recreate it. 
@@ -417,17 +423,24 @@ namespace Sample
                 string temppath = System.IO.Path.Combine(destDirName, subdir.Name);
                 CopyDirectory(subdir.FullName, temppath);
             }
+            return true;
         }
 
         private void closeProject()
         {
+            closeCurrentDocument(true);
+            batchView.Batch = null;
+            documentView.Document = null;
+            if (currentBatch != null)
+            {
+                currentBatch.Close();
+                currentBatch = null;
+            }
             if (project != null)
             {
                 project.Close();
                 project = null;
             }
-            batchView.Batch = null;
-            documentView.Document = null;
         }
 
         private void recognizeDocumentButton_Click(object sender, EventArgs e)
@@ -443,18 +456,21 @@ namespace Sample
                     Cursor.Current = Cursors.WaitCursor;
                     trace("Recognizing current document...");
                     currentBatch.Recognize(docsToRecognize, RecognitionModeEnum.REM_Automatic, null);
-                    Cursor.Current = Cursors.Default;
-                    trace("Ready.");
                     // Save, then reassign the document so the view reloads the new recognition
                     // results.
                     currentDocument.Save();
                     documentView.Document = currentDocument;
-
+                    updateControlsState();
                 }
             }
             catch (System.Runtime.InteropServices.COMException comEx)
             {
                 MessageBox.Show(comEx.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+                trace("Ready.");
             }
         }
 
