@@ -34,6 +34,8 @@ namespace FCEngine
 
         internal string Language { get; private set; }
 
+        internal InvoiceSettings Invoices { get; private set; }
+
         internal static DocumentDefinition Load(string path)
         {
             XmlElement root = EngineError.LoadXml(path, "document definition", "DocumentDefinition");
@@ -51,6 +53,7 @@ namespace FCEngine
             {
                 definition.Sections.Add(FieldDefinitionData.Read(section));
             }
+            definition.Invoices = new InvoiceSettings(definition, root, path);
             return definition;
         }
 
@@ -70,8 +73,8 @@ namespace FCEngine
             return value.Length == 0 ? 0 : int.Parse(value);
         }
 
-        public IInvoiceSettings InvoiceSettings { get { return null; } }
-        public IInvoiceTrainer InvoiceTrainer { get { return null; } }
+        public IInvoiceSettings InvoiceSettings { get { return Invoices; } }
+        public IInvoiceTrainer InvoiceTrainer { get { return Invoices.Trainer; } }
         ISectionDefinitions IDocumentDefinition.Sections { get { return null; } }
         public void Check() { throw new NotImplementedException(); }
     }

@@ -104,6 +104,7 @@ namespace FCEngine
                 }
             }
             Sections = new Fields(sections);
+            definitionData?.Invoices.Recognized(this);
         }
 
         private Field recognizeField(FieldDefinitionData definition, Page page, int offset)

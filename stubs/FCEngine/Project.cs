@@ -43,6 +43,7 @@ namespace FCEngine
             {
                 project.Definitions.Add(DocumentDefinition.Load(System.IO.Path.Combine(project.Folder, EngineError.LocalPath(definition.GetAttribute("Path")))));
             }
+            project.Definitions.ForEach(definition => definition.Invoices.Project = project);
             List<IBatch> saved = new List<IBatch>();
             string batchesFolder = System.IO.Path.Combine(project.Folder, "Batches");
             if (Directory.Exists(batchesFolder))
