@@ -10,7 +10,8 @@ namespace FCEngine
 {
     /// <summary>
     /// A list with the members every collection of the engine has: Count, Item, the "Element"
-    /// indexer and enumeration.
+    /// indexer and enumeration; and the change event of the collections that declare
+    /// ICollectionEvents_Event.
     /// </summary>
     public class ItemList<T> : IEnumerable
     {
@@ -51,6 +52,42 @@ namespace FCEngine
         public IEnumerator GetEnumerator()
         {
             return items.GetEnumerator();
+        }
+
+        private ICollectionEvents_OnCollectionChangedEventHandler collectionChanged;
+
+        public void add_OnCollectionChanged(ICollectionEvents_OnCollectionChangedEventHandler handler)
+        {
+            collectionChanged += handler;
+        }
+
+        public void remove_OnCollectionChanged(ICollectionEvents_OnCollectionChangedEventHandler handler)
+        {
+            collectionChanged -= handler;
+        }
+
+        /// <summary>
+        /// Reloaded when the whole content changed, else the item modified (a field's definition ID).
+        /// </summary>
+        internal void RaiseCollectionChanged(bool reloaded, IntsCollection modified)
+        {
+            if (collectionChanged != null)
+            {
+                collectionChanged(reloaded, new IntsCollection(), new IntsCollection(), modified ?? new IntsCollection());
+            }
+        }
+    }
+
+    public class IntsCollection : ItemList<int>, IIntsCollection
+    {
+        internal IntsCollection(params int[] values)
+            : base(values)
+        {
+        }
+
+        public void Add(int Value)
+        {
+            items.Add(Value);
         }
     }
 

@@ -4,14 +4,19 @@
 //   <ReferenceText>INVOICE</ReferenceText>              a page matches when every one is on it,
 //   <ReferenceText Left=".." Top=".." Right=".." Bottom="..">ISBN</ReferenceText>   or in that rectangle
 //   <Section Name="...">
-//     <Field Name="..." Type="Text|Barcode|Group" Left=".." Top=".." Right=".." Bottom=".."
-//            Required="true" Repeat="5" Step="60">   Repeat/Step: a group whose instance i is
-//       <Field .../>                                  its children moved down by i * Step
+//     <Field Name="..." Type="Text|Barcode|Checkmark|CheckmarkGroup|Picture|Group"
+//            Left=".." Top=".." Right=".." Bottom=".." Required="true" Repeat="5" Step="60">
+//       <Field .../>
 //     </Field>
 //   </Section>
 // </DocumentDefinition>
 //
 // Rectangles are in pixels of a Width x Height reference page; other page sizes are scaled to it.
+// Text is read by tesseract, Barcode by ZXing.Net; a Checkmark's rectangle is its box, checked
+// when enough of it is dark; a CheckmarkGroup holds Checkmark fields and its value is the checked
+// ones; a Picture's value is its part of the page; a Group holds fields. Repeat/Step: instance i
+// of the field is its rectangle (a group: its children) moved down by i * Step, up to Repeat
+// instances. A Required field whose value is empty gives a rule error.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -34,6 +39,17 @@ namespace FCEngine
 
         internal string Language { get; private set; }
 
+        /// <summary>
+        /// The definition's one section for the pages: named as the definition, with the fields
+        /// of all its sections.
+        /// </summary>
+        internal SectionDefinition Section { get; private set; }
+
+        ISectionDefinitions IDocumentDefinition.Sections
+        {
+            get { return new SectionDefinitions(new ISectionDefinition[] { Section }); }
+        }
+
         internal static DocumentDefinition Load(string path)
         {
             XmlElement root = EngineError.LoadXml(path, "document definition", "DocumentDefinition");
@@ -43,14 +59,19 @@ namespace FCEngine
             definition.ReferenceSize = new Size(ReadNumber(root, "Width"), ReadNumber(root, "Height"));
             foreach (XmlElement reference in root.SelectNodes("ReferenceText"))
             {
-                FieldDefinitionData referenceText = FieldDefinitionData.Read(reference);
+                int noId = 0;
+                FieldDefinitionData referenceText = FieldDefinitionData.Read(reference, definition, null, ref noId);
                 referenceText.Name = reference.InnerText;
                 definition.ReferenceTexts.Add(referenceText);
             }
+            int lastId = 0;
             foreach (XmlElement section in root.SelectNodes("Section"))
             {
-                definition.Sections.Add(FieldDefinitionData.Read(section));
+                definition.Sections.Add(FieldDefinitionData.Read(section, definition, null, ref lastId));
             }
+            List<IFieldDefinition> fields = new List<IFieldDefinition>();
+            definition.Sections.ForEach(section => fields.AddRange(section.Children));
+            definition.Section = new SectionDefinition(definition.Name, new FieldDefinitions(fields));
             return definition;
         }
 
@@ -72,15 +93,45 @@ namespace FCEngine
 
         public IInvoiceSettings InvoiceSettings { get { return null; } }
         public IInvoiceTrainer InvoiceTrainer { get { return null; } }
-        ISectionDefinitions IDocumentDefinition.Sections { get { return null; } }
         public void Check() { throw new NotImplementedException(); }
     }
 
-    /// <summary>
-    /// A section, field or reference text of a definition, as its file gives it.
-    /// </summary>
-    class FieldDefinitionData
+    public class SectionDefinition : ISectionDefinition
     {
+        internal SectionDefinition(string name, IFieldDefinitions fields)
+        {
+            Name = name;
+            Fields = fields;
+        }
+
+        public string Name { get; private set; }
+
+        public IFieldDefinitions Fields { get; private set; }
+    }
+
+    public class SectionDefinitions : ItemList<ISectionDefinition>, ISectionDefinitions
+    {
+        internal SectionDefinitions(IEnumerable<ISectionDefinition> sections)
+            : base(sections)
+        {
+        }
+    }
+
+    public class FieldDefinitions : ItemList<IFieldDefinition>, IFieldDefinitions
+    {
+        internal FieldDefinitions(IEnumerable<IFieldDefinition> fields)
+            : base(fields)
+        {
+        }
+    }
+
+    /// <summary>
+    /// A section, field or reference text of a definition, as its file gives it; the definition
+    /// of every field recognized by it. Sections and fields are numbered from 1 in the file's order.
+    /// </summary>
+    class FieldDefinitionData : IFieldDefinition
+    {
+        public int ID;
         public string Name;
         public string Type;
         public Rectangle Rect;
@@ -88,10 +139,15 @@ namespace FCEngine
         public int Repeat;
         public int Step;
         public readonly List<FieldDefinitionData> Children = new List<FieldDefinitionData>();
+        public FieldDefinitionData Parent;
+        private DocumentDefinition definition;
 
-        public static FieldDefinitionData Read(XmlElement element)
+        public static FieldDefinitionData Read(XmlElement element, DocumentDefinition definition, FieldDefinitionData parent, ref int lastId)
         {
             FieldDefinitionData field = new FieldDefinitionData();
+            field.ID = ++lastId;
+            field.definition = definition;
+            field.Parent = parent;
             field.Name = element.GetAttribute("Name");
             field.Type = element.GetAttribute("Type");
             int left = DocumentDefinition.ReadNumber(element, "Left");
@@ -102,9 +158,36 @@ namespace FCEngine
             field.Step = DocumentDefinition.ReadNumber(element, "Step");
             foreach (XmlElement child in element.SelectNodes("Field"))
             {
-                field.Children.Add(Read(child));
+                field.Children.Add(Read(child, definition, field, ref lastId));
             }
             return field;
         }
+
+        int IFieldDefinition.ID { get { return ID; } }
+        string IFieldDefinition.Name { get { return Name; } }
+        string IFieldDefinition.Caption { get { return Name; } }
+        bool IFieldDefinition.IsVisible { get { return true; } }
+        bool IFieldDefinition.IsReadOnly { get { return false; } }
+        bool IFieldDefinition.IsRequired { get { return Required; } }
+        bool IFieldDefinition.IsRepeatable { get { return Repeat > 0; } }
+        IDocumentDefinition IFieldDefinition.DocumentDefinition { get { return definition; } }
+        IFieldDefinition IFieldDefinition.Parent { get { return Parent; } }
+        IFieldDefinitions IFieldDefinition.Children { get { return new FieldDefinitions(Children); } }
+
+        /// <summary>
+        /// The type of the values of the fields it defines.
+        /// </summary>
+        FieldValueTypeEnum IFieldDefinition.ValueType
+        {
+            get { return Type == "Checkmark" ? FieldValueTypeEnum.Checkbox : Type == "CheckmarkGroup" ? FieldValueTypeEnum.CheckboxStates : FieldValueTypeEnum.TextUnlimited; }
+            set { throw new NotImplementedException(); }
+        }
+
+        FieldTypeEnum IFieldDefinition.Type { get { return FieldTypeEnum.Text; } }
+        bool IFieldDefinition.IsDisabled { get { return false; } }
+        bool IFieldDefinition.IsCalculable { get { return false; } }
+        FieldValueVerificationEnum IFieldDefinition.MarkFieldValueForVerification { get { return default(FieldValueVerificationEnum); } }
+        bool IFieldDefinition.IsManuallyEntered { get { return false; } }
+        IRecognitionParams IFieldDefinition.RecognitionParams { get { return null; } }
     }
 }

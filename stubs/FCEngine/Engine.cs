@@ -33,15 +33,42 @@ namespace FCEngine
             return new Region();
         }
 
+        public IIntsCollection CreateIntsCollection()
+        {
+            return new IntsCollection();
+        }
+
+        public IFieldValuesCollection CreateFieldValuesCollection()
+        {
+            return new FieldValuesCollection(new IFieldValue[0]);
+        }
+
+        /// <summary>
+        /// Params with no box and no marks, for IText.GetCharParams to fill.
+        /// </summary>
+        public ICharParams CreateCharParams()
+        {
+            return new CharParams();
+        }
+
+        /// <summary>
+        /// A free text, tied to no field; each character gets the given params, if any.
+        /// </summary>
+        public IText CreateText(string Text, ICharParams CharParams)
+        {
+            TextObject text = new TextObject(Character.FromString(Text));
+            if (CharParams != null && Text.Length > 0)
+            {
+                text.SetCharParams(0, Text.Length, CharParams, 1);
+            }
+            return text;
+        }
+
         public IPredefinedLanguages PredefinedLanguages { get { return null; } }
         public IImageProcessingTools CreateImageProcessingTools() { throw new NotImplementedException(); }
         public IDocumentDefinition CreateDocumentDefinitionFromAFL(string AflPath, string Language) { throw new NotImplementedException(); }
         public ITrainingBatch CreateTrainingBatch(string FolderPath, string Language) { throw new NotImplementedException(); }
         public ITrainingBatch OpenTrainingBatch(string FolderPath) { throw new NotImplementedException(); }
-        public IIntsCollection CreateIntsCollection() { throw new NotImplementedException(); }
-        public IFieldValuesCollection CreateFieldValuesCollection() { throw new NotImplementedException(); }
-        public ICharParams CreateCharParams() { throw new NotImplementedException(); }
-        public IText CreateText(string Text, ICharParams CharParams) { throw new NotImplementedException(); }
     }
 
     public class ImageLoadingParams : IImageLoadingParams

@@ -7,25 +7,61 @@ namespace FCEngine
 {
     /// <summary>
     /// A section, a group or a field of a recognized document. Sections and groups have no value;
-    /// a repeating group has instances, each a field of the same name with its own children.
+    /// a repeating field has instances, each a field of the same name and definition: a repeating
+    /// group's with its own children, a repeating field's with its own value and block.
     /// </summary>
     public class Field : IField
     {
-        internal Field(string name, IDocument document, FieldValue value, IEnumerable<IField> children, FieldInstances instances, IEnumerable<IBlock> blocks)
+        internal Field(FieldDefinitionData definition, Document document, FieldValue value, IEnumerable<IField> children, FieldInstances instances, IEnumerable<IBlock> blocks)
         {
-            Name = name;
-            Document = document;
+            this.definition = definition;
+            this.document = document;
             this.value = value;
-            Children = new Fields(children);
+            Children = new Fields(children).Adopt(this);
             Instances = instances;
             Blocks = new BlocksCollection(blocks);
+            if (value != null)
+            {
+                value.Field = this;
+            }
+            foreach (Block block in (BlocksCollection)Blocks)
+            {
+                block.Field = this;
+            }
+            if (instances != null)
+            {
+                foreach (Field instance in instances)
+                {
+                    instance.Parent = instance.Parent ?? this;
+                }
+            }
         }
 
+        internal readonly FieldDefinitionData definition;
+        internal readonly Document document;
         private readonly FieldValue value;
 
-        public string Name { get; private set; }
+        /// <summary>
+        /// The collection that holds the field, and the field that holds it (for an instance, the
+        /// repeating field); null for none.
+        /// </summary>
+        internal Fields Holder;
+        internal Field Parent;
 
-        public IDocument Document { get; private set; }
+        public string Name
+        {
+            get { return definition.Name; }
+        }
+
+        public IDocument Document
+        {
+            get { return document; }
+        }
+
+        public IFieldDefinition FieldDefinition
+        {
+            get { return definition; }
+        }
 
         public IFieldValue Value
         {
@@ -41,9 +77,25 @@ namespace FCEngine
 
         public IBlocksCollection Blocks { get; private set; }
 
+        /// <summary>
+        /// The collection that holds the field tells that it changed; an instance of a repeating
+        /// field has none, and the repeating field's tells it.
+        /// </summary>
+        internal void RaiseChanged()
+        {
+            Field field = this;
+            while (field.Holder == null && field.Parent != null)
+            {
+                field = field.Parent;
+            }
+            if (field.Holder != null)
+            {
+                field.Holder.RaiseCollectionChanged(false, new IntsCollection(definition.ID));
+            }
+        }
+
         public string FullName { get { return Name; } }
         public FieldTypeEnum Type { get { return FieldTypeEnum.Text; } }
-        public IFieldDefinition FieldDefinition { get { return null; } }
         public IStringsCollection Suggests { get { return null; } }
         public bool CanCreateNewBlock { get { return false; } }
         public IField LinkedField { get { return null; } }
@@ -53,11 +105,27 @@ namespace FCEngine
         public IBlock CreateNewBlock(IPage Page, int Left, int Top, int Right, int Bottom) { throw new NotImplementedException(); }
     }
 
-    public class Fields : ItemList<IField>, IFields
+    public class Fields : ItemList<IField>, IFields, ICollectionEvents_Event
     {
         internal Fields(IEnumerable<IField> fields)
             : base(fields)
         {
+        }
+
+        /// <summary>
+        /// Becomes the holder of the fields that have none yet, and parent their parent.
+        /// </summary>
+        internal Fields Adopt(Field parent)
+        {
+            foreach (Field field in items)
+            {
+                if (field.Holder == null)
+                {
+                    field.Holder = this;
+                    field.Parent = parent;
+                }
+            }
+            return this;
         }
 
         /// <summary>
@@ -81,42 +149,287 @@ namespace FCEngine
     }
 
     /// <summary>
-    /// A recognized text; it is suspicious and needs verification when a word of it was read with
-    /// low confidence.
+    /// A field's value, by its definition's type: a text of characters (Text, Barcode), checked
+    /// or not (Checkmark), the checked checkmarks among its children (CheckmarkGroup), or the
+    /// field's part of the page (Picture). Every change is a change of the document.
     /// </summary>
     public class FieldValue : IFieldValue
     {
-        internal FieldValue(string text, bool isSuspicious)
+        private readonly FieldDefinitionData definition;
+        private List<Character> characters = new List<Character>();
+        private bool isChecked;
+        private TextObject text;
+        private ChoiceValue choice;
+        private PictureValue picture;
+
+        internal Field Field;
+
+        internal FieldValue(FieldDefinitionData definition, List<Character> characters)
         {
-            AsString = text;
-            IsSuspicious = isSuspicious;
+            this.definition = definition;
+            this.characters = characters;
         }
 
-        public string AsString { get; private set; }
+        internal FieldValue(FieldDefinitionData definition, bool isChecked)
+        {
+            this.definition = definition;
+            this.isChecked = isChecked;
+        }
 
-        public bool IsSuspicious { get; private set; }
+        private string type
+        {
+            get { return definition.Type; }
+        }
+
+        private bool isText
+        {
+            get { return type != "Checkmark" && type != "CheckmarkGroup" && type != "Picture"; }
+        }
+
+        internal List<Character> Characters
+        {
+            get { return characters; }
+        }
+
+        internal void Change(List<Character> changed)
+        {
+            List<Character> old = characters;
+            Field.document.Apply(new Change(Field, () => characters = changed, () => characters = old));
+        }
+
+        public FieldValueTypeEnum Type
+        {
+            get { return ((IFieldDefinition)definition).ValueType; }
+        }
+
+        /// <summary>
+        /// A text's characters; "true" or "false" for a checkmark; the names of the checked
+        /// checkmarks of a group, separated by ", "; "" for a picture.
+        /// </summary>
+        public string AsString
+        {
+            get
+            {
+                if (type == "Checkmark")
+                {
+                    return isChecked ? "true" : "false";
+                }
+                if (type == "CheckmarkGroup")
+                {
+                    List<string> names = new List<string>();
+                    foreach (Field child in (Fields)Field.Children)
+                    {
+                        if (child.Value != null && child.Value.AsBoolean)
+                        {
+                            names.Add(child.Name);
+                        }
+                    }
+                    return string.Join(", ", names);
+                }
+                return Character.TextOf(characters);
+            }
+        }
+
+        public bool IsSuspicious
+        {
+            get { return characters.Exists(character => character.IsSuspicious); }
+        }
 
         public bool NeedsVerification
         {
-            get { return IsSuspicious; }
+            get { return characters.Exists(character => character.NeedsVerification); }
         }
 
-        public FieldValueTypeEnum Type { get { return FieldValueTypeEnum.TextUnlimited; } }
+        /// <summary>
+        /// The same object every time; null for a value that is no text.
+        /// </summary>
+        public IText AsText
+        {
+            get
+            {
+                if (text == null && isText)
+                {
+                    text = new TextObject(this);
+                }
+                return text;
+            }
+        }
+
+        public bool AsBoolean
+        {
+            get { return isChecked; }
+            set
+            {
+                if (type != "Checkmark")
+                {
+                    throw EngineError.Fail("Field " + Field.Name + " is no checkmark: it has no boolean value.");
+                }
+                bool old = isChecked;
+                if (value != old)
+                {
+                    Field.document.Apply(new Change(Field, () => isChecked = value, () => isChecked = old));
+                }
+            }
+        }
+
+        /// <summary>
+        /// A checkmark group's; null for other values.
+        /// </summary>
+        public IFieldChoiceValue AsChoice
+        {
+            get
+            {
+                if (choice == null && type == "CheckmarkGroup")
+                {
+                    choice = new ChoiceValue(this);
+                }
+                return choice;
+            }
+        }
+
+        /// <summary>
+        /// A picture's; null for other values.
+        /// </summary>
+        public IFieldPictureValue AsPicture
+        {
+            get
+            {
+                if (picture == null && type == "Picture")
+                {
+                    picture = new PictureValue();
+                }
+                return picture;
+            }
+        }
+
+        /// <summary>
+        /// No character needs verification any more: one change of the document.
+        /// </summary>
+        public void SetVerified()
+        {
+            if (NeedsVerification)
+            {
+                List<Character> changed = new List<Character>(characters);
+                for (int i = 0; i < changed.Count; i++)
+                {
+                    Character character = changed[i];
+                    character.NeedsVerification = false;
+                    changed[i] = character;
+                }
+                Change(changed);
+            }
+        }
+
         public bool IsValid { get { return true; } }
         public IStringsCollection Warnings { get { return null; } }
         public IStringsCollection Errors { get { return null; } }
         public bool IsVerified { get { return false; } }
-        public IText AsText { get { return null; } }
         public DateTime AsDateTime { get { return default(DateTime); } set { throw new NotImplementedException(); } }
         public long AsInteger { get { return 0; } set { throw new NotImplementedException(); } }
         public double AsDouble { get { return 0; } set { throw new NotImplementedException(); } }
-        public bool AsBoolean { get { return false; } set { throw new NotImplementedException(); } }
-        public IFieldChoiceValue AsChoice { get { return null; } }
-        public IFieldPictureValue AsPicture { get { return null; } }
-        public void SetVerified() { throw new NotImplementedException(); }
     }
 
-    public class BlocksCollection : ItemList<IBlock>, IBlocksCollection
+    /// <summary>
+    /// A checkmark group's value: its children's checkmark values, and those that are checked.
+    /// </summary>
+    public class ChoiceValue : IFieldChoiceValue
+    {
+        private readonly FieldValue value;
+
+        internal ChoiceValue(FieldValue value)
+        {
+            this.value = value;
+        }
+
+        private List<IFieldValue> choices(bool checkedOnly)
+        {
+            List<IFieldValue> values = new List<IFieldValue>();
+            foreach (IField child in (Fields)value.Field.Children)
+            {
+                if (child.Value != null && (!checkedOnly || child.Value.AsBoolean))
+                {
+                    values.Add(child.Value);
+                }
+            }
+            return values;
+        }
+
+        public IFieldValuesCollection Choices
+        {
+            get { return new FieldValuesCollection(choices(false)); }
+        }
+
+        /// <summary>
+        /// Setting it checks the children whose values it holds and clears the others, as one
+        /// undo step.
+        /// </summary>
+        public IFieldValuesCollection SelectedChoices
+        {
+            get { return new FieldValuesCollection(choices(true)); }
+            set
+            {
+                List<IFieldValue> selected = ((FieldValuesCollection)value).items;
+                Document document = this.value.Field.document;
+                document.BeginUndoGroup();
+                try
+                {
+                    foreach (IFieldValue choice in choices(false))
+                    {
+                        choice.AsBoolean = selected.Contains(choice);
+                    }
+                }
+                finally
+                {
+                    document.EndUndoGroup();
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// A picture field's value: its picture is the field's part of the page.
+    /// </summary>
+    public class PictureValue : IFieldPictureValue
+    {
+        public ImageFileFormatEnum FileFormat { get { return default(ImageFileFormatEnum); } }
+        public ImageColorTypeEnum ColorType { get { return default(ImageColorTypeEnum); } }
+        public ImageCompressionTypeEnum CompressionType { get { return default(ImageCompressionTypeEnum); } }
+        public int CompressionRatio { get { return 0; } }
+    }
+
+    public class FieldValuesCollection : ItemList<IFieldValue>, IFieldValuesCollection
+    {
+        internal FieldValuesCollection(IEnumerable<IFieldValue> values)
+            : base(values)
+        {
+        }
+
+        public void Add(IFieldValue Value)
+        {
+            items.Add(Value);
+        }
+
+        public void DeleteAt(int Index)
+        {
+            items.RemoveAt(Index);
+        }
+
+        public void DeleteAll()
+        {
+            items.Clear();
+        }
+
+        public void CopyFrom(IFieldValuesCollection From)
+        {
+            items.Clear();
+            items.AddRange(((FieldValuesCollection)From).items);
+        }
+    }
+
+    /// <summary>
+    /// A field's blocks, a page's, or the blocks a block holds.
+    /// </summary>
+    public class BlocksCollection : ItemList<IBlock>, IBlocksCollection, IBlocks
     {
         internal BlocksCollection(IEnumerable<IBlock> blocks)
             : base(blocks)
@@ -125,23 +438,61 @@ namespace FCEngine
     }
 
     /// <summary>
-    /// Where a field stands: a region on a page, in the page image's pixels.
+    /// Where a field stands: a region on a page, in the page image's pixels. A group's or a
+    /// table's block holds the blocks of its fields.
     /// </summary>
     public class Block : IBlock
     {
-        internal Block(IPage page, Rectangle rect)
+        private Region region;
+
+        internal Block(IPage page, Rectangle rect, BlockTypeEnum type, IEnumerable<IBlock> children)
         {
             Page = page;
-            Region = new Region(rect);
+            region = new Region(rect);
+            Type = type;
+            Children = new BlocksCollection(children);
+            foreach (Block child in children)
+            {
+                child.Parent = this;
+            }
         }
+
+        /// <summary>
+        /// The field whose block it is.
+        /// </summary>
+        internal Field Field;
 
         public IPage Page { get; private set; }
 
-        public IRegion Region { get; set; }
+        public BlockTypeEnum Type { get; private set; }
 
-        public BlockTypeEnum Type { get { return BlockTypeEnum.Field; } }
-        public IBlock Parent { get { return null; } }
-        public IBlocks Children { get { return null; } }
+        /// <summary>
+        /// The block of the enclosing group or table, or null.
+        /// </summary>
+        public IBlock Parent { get; private set; }
+
+        public IBlocks Children { get; private set; }
+
+        /// <summary>
+        /// Setting it moves the block (a copy of the region is kept): a change of the document,
+        /// told as a change of its field. The value is not read again.
+        /// </summary>
+        public IRegion Region
+        {
+            get { return region; }
+            set
+            {
+                Region old = region;
+                Region moved = new Region();
+                moved.CopyFrom(value);
+                Field.document.Apply(new Change(Field, () => region = moved, () => region = old));
+            }
+        }
+
+        internal Rectangle Bounds
+        {
+            get { return region.Bounds; }
+        }
     }
 
     /// <summary>

@@ -18,11 +18,64 @@ namespace FCEngine
             Bitmap = bitmap;
             OriginalImagePath = originalImagePath;
             Index = index;
+            Frame = index;
             ID = System.Threading.Interlocked.Increment(ref lastId);
             image = new ImageDocument(bitmap);
         }
 
         internal Bitmap Bitmap { get; private set; }
+
+        /// <summary>
+        /// The frame of the image file it was read from, and the copy of that file in its batch's
+        /// folder, or null.
+        /// </summary>
+        internal int Frame { get; private set; }
+        internal string ImageFile;
+
+        /// <summary>
+        /// The document that holds the page; the definition it was matched to, if any.
+        /// </summary>
+        internal Document Document;
+        internal DocumentDefinition MatchedDefinition;
+
+        /// <summary>
+        /// True once recognized.
+        /// </summary>
+        public bool IsAnalyzed { get; internal set; }
+
+        /// <summary>
+        /// The section of the definition the page was matched to; null when it matched none.
+        /// </summary>
+        public ISectionDefinition SectionDefinition
+        {
+            get { return MatchedDefinition == null ? null : MatchedDefinition.Section; }
+        }
+
+        /// <summary>
+        /// The blocks of the document's fields on this page, a group's or table's block before
+        /// the blocks it holds.
+        /// </summary>
+        public IBlocks Blocks
+        {
+            get
+            {
+                List<IBlock> blocks = new List<IBlock>();
+                if (Document != null)
+                {
+                    foreach (Field field in Document.AllFields())
+                    {
+                        foreach (IBlock block in (BlocksCollection)field.Blocks)
+                        {
+                            if (block.Page == this)
+                            {
+                                blocks.Add(block);
+                            }
+                        }
+                    }
+                }
+                return new BlocksCollection(blocks);
+            }
+        }
 
         public int ID { get; private set; }
 
@@ -70,22 +123,105 @@ namespace FCEngine
             return pages;
         }
 
-        public bool IsAnalyzed { get { return false; } }
-        public ISectionDefinition SectionDefinition { get { return null; } }
+        /// <summary>
+        /// The stand-in's definitions have no page key.
+        /// </summary>
         public IFieldValue KeyValue { get { return null; } }
-        public IBlocks Blocks { get { return null; } }
     }
 
+    /// <summary>
+    /// A document's pages, in order; each page's Index is its place. A change of the pages is
+    /// saved in the batch at once.
+    /// </summary>
     public class Pages : ItemList<IPage>, IPages
     {
-        internal Pages(IEnumerable<Page> pages)
+        private readonly Document document;
+
+        internal Pages(Document document, IEnumerable<Page> pages)
             : base(pages)
         {
+            this.document = document;
+            foreach (Page page in items)
+            {
+                page.Document = document;
+            }
+            renumber();
         }
 
-        public void MoveByID(int ID, int Position) { throw new NotImplementedException(); }
-        public void DeleteByID(int ID) { throw new NotImplementedException(); }
-        public void Attach(IPage Page, int Position) { throw new NotImplementedException(); }
+        private void renumber()
+        {
+            for (int i = 0; i < items.Count; i++)
+            {
+                ((Page)items[i]).Index = i;
+            }
+        }
+
+        private Page find(int id)
+        {
+            Page page = (Page)items.Find(item => item.ID == id);
+            if (page == null)
+            {
+                throw EngineError.Fail("Document " + document.Title + " has no page " + id + ".");
+            }
+            return page;
+        }
+
+        /// <summary>
+        /// Position: the page's index afterwards.
+        /// </summary>
+        public void MoveByID(int ID, int Position)
+        {
+            Page page = find(ID);
+            items.Remove(page);
+            items.Insert(Math.Max(0, Math.Min(Position, items.Count)), page);
+            renumber();
+            document.SaveBatch();
+        }
+
+        /// <summary>
+        /// A document left with no pages is dropped from its batch.
+        /// </summary>
+        public void DeleteByID(int ID)
+        {
+            Remove(find(ID));
+            document.SaveBatch();
+        }
+
+        /// <summary>
+        /// Moves a page of another document of the same batch here, to index Position.
+        /// </summary>
+        public void Attach(IPage Page, int Position)
+        {
+            Page page = (Page)Page;
+            Document source = page.Document;
+            if (source == document || source == null || source.Batch != document.Batch)
+            {
+                throw EngineError.Fail("Can't attach page " + page.ID + " to document " + document.Title + ": it is not from another document of its batch.");
+            }
+            ((Pages)source.Pages).Remove(page);
+            items.Insert(Math.Max(0, Math.Min(Position, items.Count)), page);
+            page.Document = document;
+            renumber();
+            document.SaveBatch();
+        }
+
+        /// <summary>
+        /// The document's recognition results go with a page that holds any of its blocks.
+        /// </summary>
+        internal void Remove(Page page)
+        {
+            if (page.Blocks.Count > 0)
+            {
+                document.DeleteRecognitionResults();
+            }
+            items.Remove(page);
+            page.Document = null;
+            renumber();
+            if (items.Count == 0 && document.Batch != null)
+            {
+                document.Batch.Drop(document);
+            }
+        }
     }
 
     public class ImageDocument : IImageDocument
@@ -146,13 +282,26 @@ namespace FCEngine
         }
 
         /// <summary>
-        /// A bitmap handle of the whole page: every caller passes no rectangle.
+        /// A bitmap handle of the whole image, or of the rectangle of it when one is given.
         /// </summary>
         public IHandle GetPicture(IRectangle Rect, int Mode)
         {
             lock (bitmap)
             {
-                return new PictureHandle(bitmap.GetHbitmap());
+                if (Rect == null)
+                {
+                    return new PictureHandle(bitmap.GetHbitmap());
+                }
+                Rectangle rect = Rectangle.FromLTRB(Rect.Left, Rect.Top, Rect.Right, Rect.Bottom);
+                rect.Intersect(new Rectangle(Point.Empty, bitmap.Size));
+                if (rect.Width <= 0 || rect.Height <= 0)
+                {
+                    throw EngineError.Fail("Can't take picture (" + Rect.Left + ", " + Rect.Top + ", " + Rect.Right + ", " + Rect.Bottom + "): it is outside the image.");
+                }
+                using (Bitmap crop = bitmap.Clone(rect, PixelFormat.Format24bppRgb))
+                {
+                    return new PictureHandle(crop.GetHbitmap());
+                }
             }
         }
     }

@@ -5,7 +5,22 @@
 //     <DocumentDefinition Path="Templates\Invoice_eng.fcdot" />    relative to the project's folder
 //   </Project>
 // Each batch is saved as Batches/<ID>/Batch.xml under the project's folder, beside copies of its
-// image files; the batches come back when the project is opened again.
+// image files (Images/); the batches come back when the project is opened again:
+//   <Batch ID="1" Title="...">
+//     <Document ID="1" Title="Invoices_1.tif" DocumentDefinition="Invoice_eng">   "" when unmatched
+//       <Page ImageFile="Images/1_Invoices_1.tif" Frame="0" Analyzed="true" Section="Invoice_eng">original path</Page>
+//       <Field Name="Invoice">                           a section, and in it its fields, with:
+//         <Field Name=".." Value=".." Suspicious="false"   a value, where it has one
+//                Page="0" Left=".." Top=".." Right=".." Bottom="..">   its block: page index, rectangle
+//           <Character Left=".." Top=".." Right=".." Bottom=".." Suspicious=".." NeedsVerification=".." />
+//         </Field>                                       one Character for each character of a text
+//         <Field Name="LineItems" ...>
+//           <Instance Name="LineItems"> <Field .../> </Instance>   a repeating field's instances
+//         </Field>
+//       </Field>
+//     </Document>
+//   </Batch>
+// The pages are in the document's order; exports are Document elements without Characters.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -185,13 +200,11 @@ namespace FCEngine
             List<IDocument> read = new List<IDocument>();
             if (File.Exists(System.IO.Path.Combine(folder, "Batch.xml")))
             {
+                Dictionary<string, List<Page>> imageFiles = new Dictionary<string, List<Page>>();
                 foreach (XmlElement element in load(folder).SelectNodes("Document"))
                 {
-                    string imageFile = element.GetAttribute("ImageFile");
-                    List<Page> pages = Page.Load(System.IO.Path.Combine(folder, imageFile), null, element.SelectSingleNode("Page").InnerText);
-                    Document document = Document.Read(element, pages, project.Definitions);
+                    Document document = Document.Read(element, folder, imageFiles, project.Definitions);
                     document.Batch = this;
-                    document.ImageFile = imageFile;
                     read.Add(document);
                 }
             }
@@ -214,21 +227,27 @@ namespace FCEngine
         public void AddImage(string Path)
         {
             requireOpen();
-            int id = 1;
-            foreach (IDocument document in documents)
-            {
-                id = Math.Max(id, document.ID + 1);
-            }
+            int id = nextDocumentId();
             string name = System.IO.Path.GetFileName(EngineError.LocalPath(Path));
             string imageFile = "Images/" + id + "_" + name;
             List<Page> pages = Page.Load(Path, null);
             Directory.CreateDirectory(System.IO.Path.Combine(folder, "Images"));
             File.Copy(EngineError.LocalPath(Path), System.IO.Path.Combine(folder, imageFile), true);
+            pages.ForEach(page => page.ImageFile = imageFile);
             Document added = new Document(id, pages, null, name);
             added.Batch = this;
-            added.ImageFile = imageFile;
             documents.items.Add(added);
             Save();
+        }
+
+        private int nextDocumentId()
+        {
+            int id = 1;
+            foreach (IDocument document in documents)
+            {
+                id = Math.Max(id, document.ID + 1);
+            }
+            return id;
         }
 
         /// <summary>
@@ -236,27 +255,89 @@ namespace FCEngine
         /// </summary>
         public void Recognize(IIntsCollection DocIds, RecognitionModeEnum Mode, ISectionDefinitionsCollection Sections)
         {
+            select(DocIds).ForEach(document => document.Recognize(project.Definitions));
+            Save();
+        }
+
+        /// <summary>
+        /// The documents with the given IDs, or all of them, in the batch's order.
+        /// </summary>
+        private List<Document> select(IIntsCollection ids)
+        {
             requireOpen();
+            List<Document> selected = new List<Document>();
             foreach (Document document in documents)
             {
-                if (DocIds == null || contains(DocIds, document.ID))
+                bool listed = ids == null;
+                for (int i = 0; !listed && i < ids.Count; i++)
                 {
-                    document.Recognize(project.Definitions);
+                    listed = ids[i] == document.ID;
+                }
+                if (listed)
+                {
+                    selected.Add(document);
+                }
+            }
+            return selected;
+        }
+
+        /// <summary>
+        /// Writes each document as XML (Title_ID.xml) into the folder the params name, or into the
+        /// project's Export folder.
+        /// </summary>
+        public void Export(IIntsCollection DocIds, IExportParams Params)
+        {
+            string exportFolder = Params != null && Params.FileExportParams != null && !string.IsNullOrEmpty(Params.FileExportParams.RootPath)
+                ? EngineError.LocalPath(Params.FileExportParams.RootPath) : System.IO.Path.Combine(project.Folder, "Export");
+            foreach (Document document in select(DocIds))
+            {
+                try
+                {
+                    Directory.CreateDirectory(exportFolder);
+                    document.Export(System.IO.Path.Combine(exportFolder, System.IO.Path.GetFileNameWithoutExtension(document.Title) + "_" + document.ID + ".xml"));
+                }
+                catch (Exception e)
+                {
+                    throw EngineError.Fail("Can't export document " + document.Title + " to " + exportFolder + ": " + e.Message);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Each document becomes one document per page, without recognition results: the first
+        /// page stays, the others follow it as new documents.
+        /// </summary>
+        public void Disassemble(IIntsCollection DocIds)
+        {
+            foreach (Document document in select(DocIds))
+            {
+                document.DeleteRecognitionResults();
+                Pages pages = (Pages)document.Pages;
+                int position = documents.items.IndexOf(document);
+                while (pages.Count > 1)
+                {
+                    Page page = (Page)pages[1];
+                    pages.Remove(page);
+                    Document added = new Document(nextDocumentId(), new List<Page> { page }, null, document.Title);
+                    added.Batch = this;
+                    documents.items.Insert(++position, added);
                 }
             }
             Save();
         }
 
-        private static bool contains(IIntsCollection ids, int id)
+        public void DeleteRecognitionResults(IIntsCollection DocIds)
         {
-            for (int i = 0; i < ids.Count; i++)
-            {
-                if (ids[i] == id)
-                {
-                    return true;
-                }
-            }
-            return false;
+            select(DocIds).ForEach(document => document.DeleteRecognitionResults());
+            Save();
+        }
+
+        /// <summary>
+        /// A document left without pages leaves the batch.
+        /// </summary>
+        internal void Drop(Document document)
+        {
+            documents.items.Remove(document);
         }
 
         private void requireOpen()
@@ -281,7 +362,7 @@ namespace FCEngine
                 {
                     foreach (Document document in documents)
                     {
-                        document.Write(writer);
+                        document.Write(writer, true);
                     }
                 }
                 writer.WriteEndElement();
@@ -298,9 +379,6 @@ namespace FCEngine
         public void ForceApplyDocumentDefinition(IIntsCollection PageIds, ISectionDefinition Section) { throw new NotImplementedException(); }
         public void CheckRules(IIntsCollection DocIds) { throw new NotImplementedException(); }
         public IVerificationSession StartVerification(IIntsCollection DocIds) { throw new NotImplementedException(); }
-        public void Export(IIntsCollection DocIds, IExportParams Params) { throw new NotImplementedException(); }
-        public void DeleteRecognitionResults(IIntsCollection DocIds) { throw new NotImplementedException(); }
-        public void Disassemble(IIntsCollection DocIds) { throw new NotImplementedException(); }
     }
 
     public class Documents : ItemList<IDocument>, IDocuments

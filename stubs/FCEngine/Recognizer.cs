@@ -1,5 +1,6 @@
 // The engine's stand-in (see README): recognition. Text is read by tesseract (Debian's
-// tesseract-ocr, run as a process, TSV output), barcodes by ZXing.Net.
+// tesseract-ocr, run as a process: TSV output for the words, its makebox output for their
+// characters' boxes), barcodes by ZXing.Net; a checkmark is read from how dark its box is.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -13,13 +14,15 @@ using ZXing;
 namespace FCEngine
 {
     /// <summary>
-    /// One word tesseract found: its text, its box on the page and its confidence (0..100).
+    /// One word tesseract found: its text, its box on the page, its confidence (0..100) and,
+    /// when asked for, the box of each of its characters.
     /// </summary>
     class RecognizedWord
     {
         public string Text;
         public Rectangle Box;
         public double Confidence;
+        public List<Rectangle> CharacterBoxes;
     }
 
     static class Recognizer
@@ -30,30 +33,62 @@ namespace FCEngine
         public const double SuspiciousBelow = 60;
 
         /// <summary>
+        /// A checkmark is checked when more of the inside of its box is dark.
+        /// </summary>
+        public const double CheckedAbove = 0.1;
+
+        /// <summary>
         /// Every word on the page, in any order (tesseract's sparse-text mode).
         /// </summary>
         public static List<RecognizedWord> ReadPageWords(Bitmap page)
         {
-            return readWords(page, new Rectangle(Point.Empty, page.Size), "11", false);
+            return readWords(page, new Rectangle(Point.Empty, page.Size), "11", false, false);
         }
 
         /// <summary>
-        /// The words inside a field's rectangle; when there are none, the rectangle is tried once
-        /// more with its colours inverted, for light text on a dark ground.
+        /// The words inside a field's rectangle, with their characters' boxes when asked for; when
+        /// there are none, the rectangle is tried once more with its colours inverted, for light
+        /// text on a dark ground.
         /// </summary>
-        public static List<RecognizedWord> ReadFieldWords(Bitmap page, Rectangle rect)
+        public static List<RecognizedWord> ReadFieldWords(Bitmap page, Rectangle rect, bool characters = false)
         {
             rect.Intersect(new Rectangle(Point.Empty, page.Size));
             if (rect.Width <= 0 || rect.Height <= 0)
             {
                 return new List<RecognizedWord>();
             }
-            List<RecognizedWord> words = readWords(page, rect, "6", false);
+            List<RecognizedWord> words = readWords(page, rect, "6", false, characters);
             if (words.Count == 0)
             {
-                words = readWords(page, rect, "6", true);
+                words = readWords(page, rect, "6", true, characters);
             }
             return words;
+        }
+
+        /// <summary>
+        /// Whether a checkmark's box is checked: how much of its inside (the box less a fifth of
+        /// it on each side, where its border is) is dark.
+        /// </summary>
+        public static bool ReadCheckmark(Bitmap page, Rectangle rect)
+        {
+            rect.Inflate(-rect.Width / 5, -rect.Height / 5);
+            rect.Intersect(new Rectangle(Point.Empty, page.Size));
+            if (rect.Width <= 0 || rect.Height <= 0)
+            {
+                return false;
+            }
+            int dark = 0;
+            for (int y = rect.Top; y < rect.Bottom; y++)
+            {
+                for (int x = rect.Left; x < rect.Right; x++)
+                {
+                    if (page.GetPixel(x, y).GetBrightness() < 0.5)
+                    {
+                        dark++;
+                    }
+                }
+            }
+            return dark > CheckedAbove * rect.Width * rect.Height;
         }
 
         /// <summary>
@@ -89,7 +124,7 @@ namespace FCEngine
             return text.ToString();
         }
 
-        private static List<RecognizedWord> readWords(Bitmap page, Rectangle rect, string pageSegmentation, bool invert)
+        private static List<RecognizedWord> readWords(Bitmap page, Rectangle rect, string pageSegmentation, bool invert, bool characters)
         {
             string imagePath = Path.GetTempFileName();
             try
@@ -102,21 +137,31 @@ namespace FCEngine
                     }
                     crop.Save(imagePath, ImageFormat.Png);
                 }
-                return parseTsv(runTesseract(imagePath, pageSegmentation), rect.Location);
+                runTesseract(imagePath, pageSegmentation, characters);
+                List<RecognizedWord> words = parseTsv(File.ReadAllText(imagePath + ".tsv", Encoding.UTF8), rect.Location);
+                if (characters)
+                {
+                    addCharacterBoxes(words, File.ReadAllLines(imagePath + ".box", Encoding.UTF8), rect);
+                }
+                return words;
             }
             finally
             {
                 File.Delete(imagePath);
+                File.Delete(imagePath + ".tsv");
+                File.Delete(imagePath + ".box");
             }
         }
 
-        private static string runTesseract(string imagePath, string pageSegmentation)
+        /// <summary>
+        /// Writes imagePath.tsv, and imagePath.box with makebox.
+        /// </summary>
+        private static void runTesseract(string imagePath, string pageSegmentation, bool characters)
         {
-            ProcessStartInfo start = new ProcessStartInfo("tesseract", "\"" + imagePath + "\" stdout --psm " + pageSegmentation + " tsv");
+            ProcessStartInfo start = new ProcessStartInfo("tesseract", "\"" + imagePath + "\" \"" + imagePath + "\" --psm " + pageSegmentation + " tsv" + (characters ? " makebox" : ""));
             start.UseShellExecute = false;
             start.RedirectStandardOutput = true;
             start.RedirectStandardError = true;
-            start.StandardOutputEncoding = Encoding.UTF8;
             // One core for each page: the callers run pages in parallel themselves.
             start.EnvironmentVariables["OMP_THREAD_LIMIT"] = "1";
             try
@@ -125,18 +170,57 @@ namespace FCEngine
                 {
                     tesseract.ErrorDataReceived += delegate { };
                     tesseract.BeginErrorReadLine();
-                    string output = tesseract.StandardOutput.ReadToEnd();
+                    tesseract.StandardOutput.ReadToEnd();
                     tesseract.WaitForExit();
                     if (tesseract.ExitCode != 0)
                     {
                         throw EngineError.Fail("Text recognition failed: tesseract ended with code " + tesseract.ExitCode + ".");
                     }
-                    return output;
                 }
             }
             catch (System.ComponentModel.Win32Exception e)
             {
                 throw EngineError.Fail("Text recognition failed: can't run tesseract (" + e.Message + ").");
+            }
+        }
+
+        /// <summary>
+        /// Box lines: character left bottom right top page, counted from the image's bottom, in
+        /// the words' order, without spaces. A word whose characters don't match the boxes that
+        /// come next gets its box cut into equal parts instead.
+        /// </summary>
+        private static void addCharacterBoxes(List<RecognizedWord> words, string[] boxLines, Rectangle rect)
+        {
+            int line = 0;
+            foreach (RecognizedWord word in words)
+            {
+                List<Rectangle> boxes = new List<Rectangle>();
+                StringBuilder read = new StringBuilder();
+                while (read.Length < word.Text.Length && line < boxLines.Length)
+                {
+                    string[] columns = boxLines[line++].Split(' ');
+                    if (columns.Length < 6)
+                    {
+                        continue;
+                    }
+                    Rectangle box = Rectangle.FromLTRB(rect.Left + int.Parse(columns[1]), rect.Top + rect.Height - int.Parse(columns[4]),
+                        rect.Left + int.Parse(columns[3]), rect.Top + rect.Height - int.Parse(columns[2]));
+                    read.Append(columns[0]);
+                    for (int i = 0; i < columns[0].Length; i++)
+                    {
+                        boxes.Add(box);
+                    }
+                }
+                if (read.ToString() != word.Text)
+                {
+                    boxes.Clear();
+                    for (int i = 0; i < word.Text.Length; i++)
+                    {
+                        boxes.Add(Rectangle.FromLTRB(word.Box.Left + word.Box.Width * i / word.Text.Length, word.Box.Top,
+                            word.Box.Left + word.Box.Width * (i + 1) / word.Text.Length, word.Box.Bottom));
+                    }
+                }
+                word.CharacterBoxes = boxes;
             }
         }
 
