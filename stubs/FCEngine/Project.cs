@@ -33,6 +33,7 @@ namespace FCEngine
         internal readonly List<DocumentDefinition> Definitions = new List<DocumentDefinition>();
         internal string Folder;
         private Batches batches;
+        private ProjectProperties properties;
 
         private Project()
         {
@@ -83,10 +84,24 @@ namespace FCEngine
             }
         }
 
+        /// <summary>
+        /// Its export params name its folder Export as where batches export to.
+        /// </summary>
+        public IProjectProperties Properties
+        {
+            get
+            {
+                if (properties == null)
+                {
+                    properties = new ProjectProperties(System.IO.Path.Combine(Folder, "Export"));
+                }
+                return properties;
+            }
+        }
+
         public string ID { get { return null; } }
         public IPredefinedLanguages LanguageDatabase { get { return null; } }
         public IDocumentDefinitions DocumentDefinitions { get { return null; } }
-        public IProjectProperties Properties { get { return null; } }
         public string Comment { get { return null; } }
         public string Password { get { return null; } }
         public IStringsCollection Errors { get { return null; } }
@@ -97,6 +112,56 @@ namespace FCEngine
         public void Recognize(IIntsCollection BatchIds, RecognitionModeEnum RecognitionMode) { throw new NotImplementedException(); }
         public void Export(IIntsCollection BatchIds, IExportParams ExportParams) { throw new NotImplementedException(); }
         public IVerificationSession StartVerification(IIntsCollection Batches) { throw new NotImplementedException(); }
+    }
+
+    public class ProjectProperties : IProjectProperties
+    {
+        internal ProjectProperties(string exportFolder)
+        {
+            ExportParams = new ExportParams(exportFolder);
+        }
+
+        public IExportParams ExportParams { get; private set; }
+
+        public string DocumentDefinitionsPath { get { return null; } }
+        public IImageLoadingParams ImageLoadingParams { get { return null; } }
+        public IHotFolderProfiles HotFolderProfiles { get { return null; } }
+    }
+
+    /// <summary>
+    /// Export params: only the folder (FileExportParams.RootPath) is used; the stand-in exports XML.
+    /// </summary>
+    public class ExportParams : IExportParams
+    {
+        internal ExportParams(string rootPath)
+        {
+            FileExportParams = new FileExportParams { RootPath = rootPath };
+        }
+
+        public IFileExportParams FileExportParams { get; private set; }
+
+        public bool IgnoreRuleErrors { get; set; }
+        public ExportDestinationTypeEnum DestinationType { get { return default(ExportDestinationTypeEnum); } }
+        public void CopyFrom(IExportParams From) { throw new NotImplementedException(); }
+    }
+
+    public class FileExportParams : IFileExportParams
+    {
+        public string RootPath { get; set; }
+
+        public FileExportFormatEnum FileFormat { get; set; }
+        public bool CreateSeparateFilesForRepeatableItems { get; set; }
+        public FileOverwriteRuleEnum FileOverwriteRule { get; set; }
+        public bool ExportFieldNames { get; set; }
+        public string ColumnSeparator { get; set; }
+        public string RowSeparator { get; set; }
+        public bool ExportOriginalImages { get; set; }
+        public string FileNamePattern { get; set; }
+        public ITextExportParams TextParams { get { return null; } }
+        public IExcelExportParams ExcelParams { get { return null; } }
+        public IDBFExportParams DBFParams { get { return null; } }
+        public IXMLExportParams XMLParams { get { return null; } }
+        public IImageExportParams ImageExportParams { get { return null; } }
     }
 
     public class Batches : ItemList<IBatch>, IBatches
@@ -282,13 +347,12 @@ namespace FCEngine
         }
 
         /// <summary>
-        /// Writes each document as XML (Title_ID.xml) into the folder the params name, or into the
-        /// project's Export folder.
+        /// Writes each document as XML (Title_ID.xml) into the folder the params name, or by
+        /// default the project's.
         /// </summary>
         public void Export(IIntsCollection DocIds, IExportParams Params)
         {
-            string exportFolder = Params != null && Params.FileExportParams != null && !string.IsNullOrEmpty(Params.FileExportParams.RootPath)
-                ? EngineError.LocalPath(Params.FileExportParams.RootPath) : System.IO.Path.Combine(project.Folder, "Export");
+            string exportFolder = EngineError.LocalPath((Params ?? project.Properties.ExportParams).FileExportParams.RootPath);
             foreach (Document document in select(DocIds))
             {
                 try
