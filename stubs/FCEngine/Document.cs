@@ -775,6 +775,6 @@ namespace FCEngine
 
         #endregion
 
-        public void Save() { throw new NotImplementedException(); }
+        public void Save() { sinceOpen.Clear(); SaveBatch(); }
     }
 }

@@ -97,23 +97,21 @@ namespace FCEngine
                 List<RecognizedWord> words;
                 lock (bitmap)
                 {
-                    words = Recognizer.ReadFieldWords(bitmap, rect);
+                    words = Recognizer.ReadFieldWords(bitmap, rect, true);
                 }
-                IRegion region = new Engine().CreateRegion();
-                region.AddRect(rect.Left, rect.Top, rect.Right, rect.Bottom);
-                block.Region = region;
-                SetText(field, Recognizer.Join(words));
+                block.Region = new Region(rect);
+                SetText(field, new TextObject(Character.FromWords(words)));
             }
         }
 
         /// <summary>
         /// Replaces the field's text through its IText, as a caller would.
         /// </summary>
-        internal static void SetText(IField field, string value)
+        internal static void SetText(IField field, IText value)
         {
             IText text = field.Value.AsText;
             text.Delete(0, text.Length);
-            text.Insert(new Engine().CreateText(value, null), 0);
+            text.Insert(value, 0);
         }
 
         /// <summary>
@@ -161,7 +159,7 @@ namespace FCEngine
                     : "Document " + document.ID + ": vendor '" + vendorId + "' is not in the vendor records.");
                 return false;
             }
-            callback.OnMessage("Document " + document.ID + ": vendor " + vendorId + " (" + string.Join(", ", vendor) + ").");
+            callback.OnMessage("Document " + document.ID + ": vendor " + string.Join(", ", vendor) + ".");
             Dictionary<string, Rectangle> places;
             if (!trained.TryGetValue(vendorId, out places))
             {
@@ -399,7 +397,7 @@ namespace FCEngine
             int id = columns.IndexOf("Id");
             string[] record = name < 0 || id < 0 ? null : rows.Find(row => row[name].Length > 0 && text.Contains(normalize(row[name])));
             string value = record == null ? "" : record[id];
-            InvoiceSettings.SetText(field, value);
+            InvoiceSettings.SetText(field, new TextObject(Character.FromString(value)));
             return value;
         }
 
