@@ -441,10 +441,10 @@ namespace FCEngine.VisualComponents
 
 		private void selectTableFieldPresenterCell(TableFieldPresenter tableFieldPresenter, IField field)
 		{
+			System.Drawing.Rectangle cellBounds = tableFieldPresenter.SelectCell(field);
 			// Scrolling is adjusted only when a scroll bar is shown.
 			if (_mainPanel.VerticalScroll.Visible || _mainPanel.HorizontalScroll.Visible)
 			{
-				System.Drawing.Rectangle cellBounds = tableFieldPresenter.SelectCell(field);
 				_mainPanel.ScrollControlIntoView(tableFieldPresenter);
 
 				if (_mainPanel.VerticalScroll.Visible)
