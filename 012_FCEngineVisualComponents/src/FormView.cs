@@ -181,7 +181,8 @@ namespace FCEngine.VisualComponents
 					IEnumerable<IField> fields = FormViewHelper.GetAllFields(lastFieldPresenter.Field);
 					foreach (IField field in fields)
 					{
-						_fieldPresentersDictionary.Add(field, lastFieldPresenter);
+						// A table's children are its first instance's, so they are reached twice.
+						_fieldPresentersDictionary[field] = lastFieldPresenter;
 					}
 				}
 			}
