@@ -183,6 +183,20 @@ namespace FCEngine.VisualComponents
         // Methods
         //
         /// <summary>
+        /// Mono keeps wrapping the text at the width the box had before its window was made;
+        /// wrapping again takes the width it has now.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (this.WordWrap)
+            {
+                this.WordWrap = false;
+                this.WordWrap = true;
+            }
+        }
+
+        /// <summary>
         /// Process Windows messages to check whether the control border should be drawn or not
         /// </summary>
         /// <param name="m"></param>
