@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace FCEngine.VisualComponents
@@ -9,6 +10,8 @@ namespace FCEngine.VisualComponents
     /// </summary>
     internal static class PresentersFactory
     {
+        private const int PRESENTER_WIDTH = 400;
+
         public static FieldPresenterBase[] CreateControls(IDocument document, IUndoable undoRedoStack, IEngine engine)
         {
             List<FieldPresenterBase> presenters = new List<FieldPresenterBase>();
@@ -93,6 +96,12 @@ namespace FCEngine.VisualComponents
                     continue;
                 }
                 FieldPresenterBase presenter = createPresenter(child, document, undoRedoStack, engine);
+                TableFieldPresenter gridPresenter = presenter as TableFieldPresenter;
+                if (gridPresenter != null)
+                {
+                    // A repeated field's instances are told of by the collection that holds it.
+                    gridPresenter.ConnectChangedEvents(field.Children);
+                }
                 if (presenter is GroupPresenter)
                 {
                     table.Controls.Add(presenter);
@@ -100,6 +109,17 @@ namespace FCEngine.VisualComponents
                 }
                 else
                 {
+                    if (gridPresenter == null)
+                    {
+                        // A presenter sizes itself to its content, which is docked: it takes this width.
+                        presenter.MinimumSize = new Size(PRESENTER_WIDTH, presenter.MinimumSize.Height);
+                        TextFieldPresenter textPresenter = presenter as TextFieldPresenter;
+                        if (textPresenter != null)
+                        {
+                            // One line or many is told by the width.
+                            textPresenter.UpdateContent(UndoRedoMode.Default);
+                        }
+                    }
                     table.Controls.Add(new Label { Text = child.FieldDefinition.Caption, AutoSize = true, Anchor = AnchorStyles.Left | AnchorStyles.Top, Margin = new Padding(3, 8, 3, 3) });
                     table.Controls.Add(presenter);
                 }

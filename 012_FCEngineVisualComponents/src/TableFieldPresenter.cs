@@ -130,12 +130,19 @@ namespace FCEngine.VisualComponents
                     row.Cells[i].Value = fields[i].Value.AsString;
                     row.Cells[i].ReadOnly = fields[i].FieldDefinition.IsReadOnly;
                 }
-                connectChangedEvents(instance.Children);
+                ConnectChangedEvents(instance.Children);
             }
-            connectChangedEvents(Field.Instances);
 
-            _dataGridView.Size = new Size(_dataGridView.Columns.GetColumnsWidth(DataGridViewElementStates.None) + 3,
-                _dataGridView.ColumnHeadersHeight + _dataGridView.Rows.GetRowsHeight(DataGridViewElementStates.None) + 3);
+            Size size = new Size(3, _dataGridView.ColumnHeadersHeight + 3);
+            foreach (DataGridViewColumn column in _dataGridView.Columns)
+            {
+                size.Width += column.Width;
+            }
+            foreach (DataGridViewRow row in _dataGridView.Rows)
+            {
+                size.Height += row.Height;
+            }
+            _dataGridView.Size = size;
         }
 
         /// <summary>
@@ -164,7 +171,7 @@ namespace FCEngine.VisualComponents
         /// The grid's fields are not refreshed by the form view: the presenter hears of their
         /// changes (an undo, a redo) itself.
         /// </summary>
-        private void connectChangedEvents(object collection)
+        internal void ConnectChangedEvents(object collection)
         {
             ICollectionEvents_Event events = collection as ICollectionEvents_Event;
             if (events != null)
