@@ -502,11 +502,13 @@ namespace FCEngine.VisualComponents
                     // group even if CheckRules throws.
                     this._undoRedoSupport.BeginUndoGroup();
                     
-                    // HandleEvents is off only for the delete and back on before the insert.
+                    // HandleEvents is off only for the delete and back on before the insert. The
+                    // rule errors the delete gives show the emptied field: the edit is kept aside.
+                    IText textToSave = this._textToVerify;
                     this.HandleEvents = false;
                     this.Field.Value.AsText.Delete(0, this.Field.Value.AsText.Length);
                     this.HandleEvents = true;
-                    this.Field.Value.AsText.Insert(_textToVerify, 0);
+                    this.Field.Value.AsText.Insert(textToSave, 0);
 
                     this.Document.CheckRules(this.Field);
                 }
@@ -544,6 +546,7 @@ namespace FCEngine.VisualComponents
                 // redrawn.
                 this.calculateSizeType();
 
+                this._presenterState = PresenterState.Updating;
                 this.drawSuspiciousChars();
                 this._themedRichTextBox.SelectionStart = selectionStart;
 
