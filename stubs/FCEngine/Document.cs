@@ -596,6 +596,26 @@ namespace FCEngine
             writer.WriteEndElement();
         }
 
+        /// <summary>
+        /// What its saved batch keeps of the document: while it is open for writing, the document
+        /// as it was opened; Close(true) saves its changes.
+        /// </summary>
+        internal void WriteSaved(XmlWriter writer)
+        {
+            for (int i = sinceOpen.Count - 1; i >= 0; i--)
+            {
+                sinceOpen[i].TakeBack();
+            }
+            try
+            {
+                Write(writer, true);
+            }
+            finally
+            {
+                sinceOpen.ForEach(change => change.Make());
+            }
+        }
+
         private static void writeField(XmlWriter writer, Field field, string elementName, bool characters)
         {
             writer.WriteStartElement(elementName);

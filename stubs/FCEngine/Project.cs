@@ -426,7 +426,7 @@ namespace FCEngine
                 {
                     foreach (Document document in documents)
                     {
-                        document.Write(writer, true);
+                        document.WriteSaved(writer);
                     }
                 }
                 writer.WriteEndElement();
