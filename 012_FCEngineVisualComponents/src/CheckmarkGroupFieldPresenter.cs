@@ -45,9 +45,10 @@ namespace FCEngine.VisualComponents
             //
             // _buttonSelect
             //
+            _buttonSelect.BackColor = SystemColors.Control;
             _buttonSelect.Dock = DockStyle.Right;
             _buttonSelect.Name = "_buttonSelect";
-            _buttonSelect.Size = new Size(25, 20);
+            _buttonSelect.Size = new Size(30, 20);
             _buttonSelect.TabIndex = 1;
             _buttonSelect.Text = "...";
             _buttonSelect.Click += buttonSelect_Click;
@@ -56,6 +57,7 @@ namespace FCEngine.VisualComponents
             //
             Controls.Add(_textBoxFieldValue);
             Controls.Add(_buttonSelect);
+            MinimumSize = new Size(0, 34);
             Name = "CheckmarkGroupFieldPresenter";
             Size = new Size(250, 30);
             ResumeLayout(false);

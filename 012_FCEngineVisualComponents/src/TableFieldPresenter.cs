@@ -42,6 +42,7 @@ namespace FCEngine.VisualComponents
             _dataGridView.ScrollBars = ScrollBars.None;
             _dataGridView.CellValueChanged += dataGridView_CellValueChanged;
             _dataGridView.SelectionChanged += dataGridView_SelectionChanged;
+            _dataGridView.ColumnWidthChanged += delegate { sizeToCells(); };
             Controls.Add(_dataGridView);
             Name = "TableFieldPresenter";
         }
@@ -132,7 +133,15 @@ namespace FCEngine.VisualComponents
                 }
                 ConnectChangedEvents(instance.Children);
             }
+            sizeToCells();
+        }
 
+        /// <summary>
+        /// The grid shows all its cells, without scroll bars; the columns size themselves to
+        /// their cells.
+        /// </summary>
+        private void sizeToCells()
+        {
             Size size = new Size(3, _dataGridView.ColumnHeadersHeight + 3);
             foreach (DataGridViewColumn column in _dataGridView.Columns)
             {
@@ -203,6 +212,10 @@ namespace FCEngine.VisualComponents
         /// </summary>
         private void dataGridView_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex >= 0)
+            {
+                _dataGridView.AutoResizeColumn(e.ColumnIndex, DataGridViewAutoSizeColumnMode.AllCells);
+            }
             if (_presenterState != PresenterState.Editing || e.RowIndex < 0)
             {
                 return;
