@@ -207,12 +207,11 @@ namespace FCEngine.VisualComponents
                 changeSvc.OnComponentAdding(component);
 
             IDesigner designer = null;
-            // The first component added becomes the root and gets an IRootDesigner. The container
-            // must therefore receive the form view before any region.
+            // The first component added becomes the root. The container must therefore receive the
+            // root panel before any region. The root gets no designer: Mono's root designer
+            // (ComponentDocumentDesigner) throws and kills the process in its finalizer.
             if (_components.Count == 0)//if its the first component (Partition view)
             {
-                //in thos case (first run of a new form) create root designer for the EngineFormView
-                designer = TypeDescriptor.CreateDesigner(component, typeof(IRootDesigner));
                 _rootComponent = component;
             }
             else

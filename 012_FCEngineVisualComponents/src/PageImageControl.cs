@@ -95,6 +95,18 @@ namespace FCEngine.VisualComponents {
 			UpdateBlockOffset(block);
 		}
 
+		/// <summary>
+		/// Paints the page as the control shows it (its frame and the stretched image) at its
+		/// bounds, on the graphics of the overlay laid over it.
+		/// </summary>
+		public void DrawPage(Graphics graphics) {
+			using (Brush frame = new SolidBrush(panel.BackColor)) {
+				graphics.FillRectangle(frame, Bounds);
+			}
+			graphics.DrawImage(_pictureBox.Image, new Rectangle(Left + panel.Padding.Left, Top + panel.Padding.Top,
+				Width - panel.Padding.Horizontal, Height - panel.Padding.Vertical));
+		}
+
 		#endregion
 		#region IEnumerable<IBlockRegion> Members
 

@@ -92,48 +92,6 @@ namespace FCEngine.VisualComponents
         }
         #endregion Private Fields
 
-        #region Interop
-
-        /// <summary>
-        /// XOR-based raster modes, so drawing the same frame twice restores the original pixels.
-        /// </summary>
-        private const int R2_XORPEN = 7;
-        private const int R2_NOTXORPEN = 10;
-        private const int PS_SOLID = 0;
-        private const int PS_DOT = 2;
-        private const int NULL_BRUSH = 5;
-        private const int DCX_WINDOW = 0x1;
-        private const int DCX_CACHE = 0x2;
-        private const int DCX_LOCKWINDOWUPDATE = 0x400;
-
-        [DllImport("gdi32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
-        private static extern IntPtr SelectObject(HandleRef hDC, HandleRef hObject);
-
-        [DllImport("gdi32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
-        private static extern IntPtr GetStockObject(int nIndex);
-
-        [DllImport("gdi32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, CharSet = CharSet.Unicode)]
-        internal static extern bool DeleteObject(HandleRef hObject);
-
-        [DllImport("gdi32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
-        private static extern IntPtr CreatePen(int nStyle, int nWidth, int crColor);
-
-        [DllImport("gdi32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
-        private static extern int SetROP2(HandleRef hDC, int nDrawMode);
-
-        [DllImport("gdi32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
-        private static extern int SetBkColor(HandleRef hDC, int clr);
-
-        [DllImport("gdi32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, CharSet = CharSet.Unicode)]
-        private static extern bool Rectangle(HandleRef hdc, int left, int top, int right, int bottom);
-
-        [DllImport("user32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi)]
-        private static extern IntPtr GetDCEx(HandleRef hWnd, HandleRef hrgnClip, int flags);
-
-        [DllImport("user32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi)]
-        private static extern int ReleaseDC(HandleRef hWnd, HandleRef hDC);
-        #endregion Interop
-
         private void InitializeComponent()
         {
             this.SuspendLayout();
@@ -211,69 +169,13 @@ namespace FCEngine.VisualComponents
         }
 
         /// <summary>
-        /// Draws a rectangle outline straight onto the window DC with an XOR raster op. A second
-        /// call with the same arguments erases it. Backgrounds with brightness below 0.5 use NOTXOR
-        /// with white, the rest use XOR with black. Dashed uses a 1-pixel dotted pen, anything else
-        /// a 2-pixel solid pen.
+        /// Draws a rectangle outline, given in the overlay's coordinates, with XOR, so a second call
+        /// with the same arguments erases it. ControlPaint does it on Mono, where gdi32/user32 are
+        /// missing; it takes screen coordinates.
         /// </summary>
-        [System.Diagnostics.DebuggerStepThrough]
         public void DrawReversableFrame(Rectangle rectangle, Color backColor, FrameStyle style)
         {
-            int rAORDrawMode;
-            Color foreColor;
-            if (backColor.GetBrightness() < .5)
-            {
-                rAORDrawMode = R2_NOTXORPEN;
-                foreColor = Color.White;
-            }
-            else
-            {
-                rAORDrawMode = R2_XORPEN;
-                foreColor = Color.Black;
-            }
-            IntPtr hdcDesktop = IntPtr.Zero;
-            IntPtr hpenNew = IntPtr.Zero;
-            IntPtr hbrushOld = IntPtr.Zero;
-            IntPtr hpenOld = IntPtr.Zero;
-            int oldDrawMode = 0;
-
-            // A window DC, so coordinates are relative to the window's top-left corner. A cache DC
-            // must be released after use.
-            hdcDesktop = GetDCEx(new HandleRef(null, Handle), new HandleRef(null, IntPtr.Zero), DCX_WINDOW | DCX_CACHE | DCX_LOCKWINDOWUPDATE);
-
-            if (style == System.Windows.Forms.FrameStyle.Dashed)
-            {
-                hpenNew = createPen(PS_DOT, 1, ColorTranslator.ToWin32(backColor));
-            }
-            else
-            {
-                hpenNew = createPen(PS_SOLID, 2, ColorTranslator.ToWin32(backColor));
-            }
-
-            // set the raster operation used to paint the pen
-            oldDrawMode = SetROP2(new HandleRef(null, hdcDesktop), rAORDrawMode);
-            // The stock null brush leaves the interior unfilled, so only the outline is drawn.
-            hbrushOld = SelectObject(new HandleRef(null, hdcDesktop), new HandleRef(null, GetStockObject(NULL_BRUSH)));
-            hpenOld = SelectObject(new HandleRef(null, hdcDesktop), new HandleRef(null, hpenNew));
-            // The background color fills the gaps between the dots of the dotted pen.
-            SetBkColor(new HandleRef(null, hdcDesktop), ColorTranslator.ToWin32(foreColor));
-
-            // GDI Rectangle takes right and bottom edges, not width and height.
-            Rectangle(new HandleRef(null, hdcDesktop), rectangle.X, rectangle.Y, rectangle.Right, rectangle.Bottom);
-
-            // restore the old values
-            SetROP2(new HandleRef(null, hdcDesktop), oldDrawMode);
-            // The original objects are selected back before the pen is deleted, because a pen
-            // still selected into a DC must not be deleted.
-            SelectObject(new HandleRef(null, hdcDesktop), new HandleRef(null, hbrushOld));
-            SelectObject(new HandleRef(null, hdcDesktop), new HandleRef(null, hpenOld));
-
-            // release the pen and the dc
-            if (hpenNew != IntPtr.Zero)
-            {
-                DeleteObject(new HandleRef(null, hpenNew));
-            }
-            ReleaseDC(new HandleRef(null, IntPtr.Zero), new HandleRef(null, hdcDesktop));
+            ControlPaint.DrawReversibleFrame(RectangleToScreen(rectangle), backColor, style);
         }
 
         /// <summary>
@@ -294,10 +196,24 @@ namespace FCEngine.VisualComponents
 
 
         /// <summary>
-        /// Left empty so the surface under the transparent overlay stays visible and is not erased.
+        /// Mono has no transparent windows, so the overlay, laid exactly over the root panel, paints
+        /// the panel's page images itself.
         /// </summary>
         protected override void OnPaintBackground(PaintEventArgs pevent)
         {
+            Control root = this._host == null ? null : this._host.RootComponent as Control;
+            if (root != null)
+            {
+                pevent.Graphics.Clear(root.BackColor);
+                foreach (Control control in root.Controls)
+                {
+                    var page = control as PageImageControl;
+                    if (page != null && page.Bounds.IntersectsWith(pevent.ClipRectangle))
+                    {
+                        page.DrawPage(pevent.Graphics);
+                    }
+                }
+            }
         }
 
         protected override void OnGiveFeedback(GiveFeedbackEventArgs gfbevent)
@@ -705,8 +621,7 @@ namespace FCEngine.VisualComponents
 
         /// <summary>
         /// Invalidates the union of the old and new glyph bounds, so old handles are erased and new
-        /// ones drawn. The region is shifted by Location because the parent invalidates in its own
-        /// coordinates.
+        /// ones drawn. The overlay paints what lies under it, so only the overlay is invalidated.
         /// </summary>
         private void updateBlockGlyphs(IBlockRegion blockRegion, GlyphSelectionType glyphSelectionType)
         {
@@ -735,11 +650,7 @@ namespace FCEngine.VisualComponents
                         SelctionType = glyphSelectionType
                     };
 
-                    region.Translate(this.Location.X, this.Location.Y);
-                    if (this.Parent != null)
-                    {
-                        this.Parent.Invalidate(region, true);
-                    }
+                    this.Invalidate(region);
                 }
             }
         }
@@ -812,8 +723,16 @@ namespace FCEngine.VisualComponents
                             }
                         }
                     }
-                    region.Translate(this.Location.X, this.Location.Y);
-                    this.Parent.Invalidate(region, true);
+                    // Repainted at once, while no rubber band is on screen. Mono repaints the whole
+                    // control for an empty region, so that is skipped.
+                    using (Graphics graphics = this.CreateGraphics())
+                    {
+                        if (!region.IsEmpty(graphics))
+                        {
+                            this.Invalidate(region);
+                            this.Update();
+                        }
+                    }
                 }
             }
         }
@@ -910,11 +829,6 @@ namespace FCEngine.VisualComponents
             }
 
             rect = rect2;
-        }
-
-        private static IntPtr createPen(int nStyle, int nWidth, int crColor)
-        {
-            return CreatePen(nStyle, nWidth, crColor);
         }
 
         #endregion Private Methods
