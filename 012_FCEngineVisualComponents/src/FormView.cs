@@ -181,7 +181,8 @@ namespace FCEngine.VisualComponents
 					IEnumerable<IField> fields = FormViewHelper.GetAllFields(lastFieldPresenter.Field);
 					foreach (IField field in fields)
 					{
-						_fieldPresentersDictionary.Add(field, lastFieldPresenter);
+						// A table's children are its first instance's, so they are reached twice.
+						_fieldPresentersDictionary[field] = lastFieldPresenter;
 					}
 				}
 			}
@@ -441,10 +442,10 @@ namespace FCEngine.VisualComponents
 
 		private void selectTableFieldPresenterCell(TableFieldPresenter tableFieldPresenter, IField field)
 		{
+			System.Drawing.Rectangle cellBounds = tableFieldPresenter.SelectCell(field);
 			// Scrolling is adjusted only when a scroll bar is shown.
 			if (_mainPanel.VerticalScroll.Visible || _mainPanel.HorizontalScroll.Visible)
 			{
-				System.Drawing.Rectangle cellBounds = tableFieldPresenter.SelectCell(field);
 				_mainPanel.ScrollControlIntoView(tableFieldPresenter);
 
 				if (_mainPanel.VerticalScroll.Visible)
