@@ -427,7 +427,7 @@ namespace FCEngine
                 {
                     foreach (Document document in documents)
                     {
-                        document.Write(writer, true);
+                        document.WriteSaved(writer);
                     }
                 }
                 writer.WriteEndElement();
