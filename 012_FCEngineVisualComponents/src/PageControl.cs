@@ -449,8 +449,8 @@ namespace FCEngine.VisualComponents
                 cursorThumbSize.Width = (int)(cursorThumbSize.Width * (((float)this.ThumbnailImage.Width) / (float)this.ThumbnailImage.Height));
             }
 
-            Icon icon = Icon.FromHandle(Cursor.Current.Handle);
-            Rectangle cursorRect = new Rectangle(mousePoint, new Size(icon.Width, icon.Height));
+            // The pointer is drawn by CursorProvider: under X11 a cursor handle can't be made an icon.
+            Rectangle cursorRect = new Rectangle(mousePoint, SystemInformation.CursorSize);
             Rectangle controlRect = this._pictureFlowLayoutPanel.ClientRectangle;
             // The bitmap must cover both the thumbnail and the cursor icon placed at the mouse
             // point, so the union of the two rectangles sets its size.
@@ -469,7 +469,7 @@ namespace FCEngine.VisualComponents
                     }
                 }
 
-                resultCursor = CursorProvider.CreateCursor(effect, controlRect, icon, cursorBitmap, mousePoint.X, mousePoint.Y);
+                resultCursor = CursorProvider.CreateCursor(effect, controlRect, cursorBitmap, mousePoint.X, mousePoint.Y);
             }
 
             return resultCursor;
