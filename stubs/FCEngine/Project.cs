@@ -5,7 +5,22 @@
 //     <DocumentDefinition Path="Templates\Invoice_eng.fcdot" />    relative to the project's folder
 //   </Project>
 // Each batch is saved as Batches/<ID>/Batch.xml under the project's folder, beside copies of its
-// image files; the batches come back when the project is opened again.
+// image files (Images/); the batches come back when the project is opened again:
+//   <Batch ID="1" Title="...">
+//     <Document ID="1" Title="Invoices_1.tif" DocumentDefinition="Invoice_eng">   "" when unmatched
+//       <Page ImageFile="Images/1_Invoices_1.tif" Frame="0" Analyzed="true" Section="Invoice_eng">original path</Page>
+//       <Field Name="Invoice">                           a section, and in it its fields, with:
+//         <Field Name=".." Value=".." Suspicious="false"   a value, where it has one
+//                Page="0" Left=".." Top=".." Right=".." Bottom="..">   its block: page index, rectangle
+//           <Character Left=".." Top=".." Right=".." Bottom=".." Suspicious=".." NeedsVerification=".." />
+//         </Field>                                       one Character for each character of a text
+//         <Field Name="LineItems" ...>
+//           <Instance Name="LineItems"> <Field .../> </Instance>   a repeating field's instances
+//         </Field>
+//       </Field>
+//     </Document>
+//   </Batch>
+// The pages are in the document's order; exports are Document elements without Characters.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,6 +33,7 @@ namespace FCEngine
         internal readonly List<DocumentDefinition> Definitions = new List<DocumentDefinition>();
         internal string Folder;
         private Batches batches;
+        private ProjectProperties properties;
 
         private Project()
         {
@@ -68,10 +84,24 @@ namespace FCEngine
             }
         }
 
+        /// <summary>
+        /// Its export params name its folder Export as where batches export to.
+        /// </summary>
+        public IProjectProperties Properties
+        {
+            get
+            {
+                if (properties == null)
+                {
+                    properties = new ProjectProperties(System.IO.Path.Combine(Folder, "Export"));
+                }
+                return properties;
+            }
+        }
+
         public string ID { get { return null; } }
         public IPredefinedLanguages LanguageDatabase { get { return null; } }
         public IDocumentDefinitions DocumentDefinitions { get { return null; } }
-        public IProjectProperties Properties { get { return null; } }
         public string Comment { get { return null; } }
         public string Password { get { return null; } }
         public IStringsCollection Errors { get { return null; } }
@@ -82,6 +112,56 @@ namespace FCEngine
         public void Recognize(IIntsCollection BatchIds, RecognitionModeEnum RecognitionMode) { throw new NotImplementedException(); }
         public void Export(IIntsCollection BatchIds, IExportParams ExportParams) { throw new NotImplementedException(); }
         public IVerificationSession StartVerification(IIntsCollection Batches) { throw new NotImplementedException(); }
+    }
+
+    public class ProjectProperties : IProjectProperties
+    {
+        internal ProjectProperties(string exportFolder)
+        {
+            ExportParams = new ExportParams(exportFolder);
+        }
+
+        public IExportParams ExportParams { get; private set; }
+
+        public string DocumentDefinitionsPath { get { return null; } }
+        public IImageLoadingParams ImageLoadingParams { get { return null; } }
+        public IHotFolderProfiles HotFolderProfiles { get { return null; } }
+    }
+
+    /// <summary>
+    /// Export params: only the folder (FileExportParams.RootPath) is used; the stand-in exports XML.
+    /// </summary>
+    public class ExportParams : IExportParams
+    {
+        internal ExportParams(string rootPath)
+        {
+            FileExportParams = new FileExportParams { RootPath = rootPath };
+        }
+
+        public IFileExportParams FileExportParams { get; private set; }
+
+        public bool IgnoreRuleErrors { get; set; }
+        public ExportDestinationTypeEnum DestinationType { get { return default(ExportDestinationTypeEnum); } }
+        public void CopyFrom(IExportParams From) { throw new NotImplementedException(); }
+    }
+
+    public class FileExportParams : IFileExportParams
+    {
+        public string RootPath { get; set; }
+
+        public FileExportFormatEnum FileFormat { get; set; }
+        public bool CreateSeparateFilesForRepeatableItems { get; set; }
+        public FileOverwriteRuleEnum FileOverwriteRule { get; set; }
+        public bool ExportFieldNames { get; set; }
+        public string ColumnSeparator { get; set; }
+        public string RowSeparator { get; set; }
+        public bool ExportOriginalImages { get; set; }
+        public string FileNamePattern { get; set; }
+        public ITextExportParams TextParams { get { return null; } }
+        public IExcelExportParams ExcelParams { get { return null; } }
+        public IDBFExportParams DBFParams { get { return null; } }
+        public IXMLExportParams XMLParams { get { return null; } }
+        public IImageExportParams ImageExportParams { get { return null; } }
     }
 
     public class Batches : ItemList<IBatch>, IBatches
@@ -185,13 +265,11 @@ namespace FCEngine
             List<IDocument> read = new List<IDocument>();
             if (File.Exists(System.IO.Path.Combine(folder, "Batch.xml")))
             {
+                Dictionary<string, List<Page>> imageFiles = new Dictionary<string, List<Page>>();
                 foreach (XmlElement element in load(folder).SelectNodes("Document"))
                 {
-                    string imageFile = element.GetAttribute("ImageFile");
-                    List<Page> pages = Page.Load(System.IO.Path.Combine(folder, imageFile), null, element.SelectSingleNode("Page").InnerText);
-                    Document document = Document.Read(element, pages, project.Definitions);
+                    Document document = Document.Read(element, folder, imageFiles, project.Definitions);
                     document.Batch = this;
-                    document.ImageFile = imageFile;
                     read.Add(document);
                 }
             }
@@ -214,21 +292,27 @@ namespace FCEngine
         public void AddImage(string Path)
         {
             requireOpen();
-            int id = 1;
-            foreach (IDocument document in documents)
-            {
-                id = Math.Max(id, document.ID + 1);
-            }
+            int id = nextDocumentId();
             string name = System.IO.Path.GetFileName(EngineError.LocalPath(Path));
             string imageFile = "Images/" + id + "_" + name;
             List<Page> pages = Page.Load(Path, null);
             Directory.CreateDirectory(System.IO.Path.Combine(folder, "Images"));
             File.Copy(EngineError.LocalPath(Path), System.IO.Path.Combine(folder, imageFile), true);
+            pages.ForEach(page => page.ImageFile = imageFile);
             Document added = new Document(id, pages, null, name);
             added.Batch = this;
-            added.ImageFile = imageFile;
             documents.items.Add(added);
             Save();
+        }
+
+        private int nextDocumentId()
+        {
+            int id = 1;
+            foreach (IDocument document in documents)
+            {
+                id = Math.Max(id, document.ID + 1);
+            }
+            return id;
         }
 
         /// <summary>
@@ -236,27 +320,88 @@ namespace FCEngine
         /// </summary>
         public void Recognize(IIntsCollection DocIds, RecognitionModeEnum Mode, ISectionDefinitionsCollection Sections)
         {
+            select(DocIds).ForEach(document => document.Recognize(project.Definitions));
+            Save();
+        }
+
+        /// <summary>
+        /// The documents with the given IDs, or all of them, in the batch's order.
+        /// </summary>
+        private List<Document> select(IIntsCollection ids)
+        {
             requireOpen();
+            List<Document> selected = new List<Document>();
             foreach (Document document in documents)
             {
-                if (DocIds == null || contains(DocIds, document.ID))
+                bool listed = ids == null;
+                for (int i = 0; !listed && i < ids.Count; i++)
                 {
-                    document.Recognize(project.Definitions);
+                    listed = ids[i] == document.ID;
+                }
+                if (listed)
+                {
+                    selected.Add(document);
+                }
+            }
+            return selected;
+        }
+
+        /// <summary>
+        /// Writes each document as XML (Title_ID.xml) into the folder the params name, or by
+        /// default the project's.
+        /// </summary>
+        public void Export(IIntsCollection DocIds, IExportParams Params)
+        {
+            string exportFolder = EngineError.LocalPath((Params ?? project.Properties.ExportParams).FileExportParams.RootPath);
+            foreach (Document document in select(DocIds))
+            {
+                try
+                {
+                    Directory.CreateDirectory(exportFolder);
+                    document.Export(System.IO.Path.Combine(exportFolder, System.IO.Path.GetFileNameWithoutExtension(document.Title) + "_" + document.ID + ".xml"));
+                }
+                catch (Exception e)
+                {
+                    throw EngineError.Fail("Can't export document " + document.Title + " to " + exportFolder + ": " + e.Message);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Each document becomes one document per page, without recognition results: the first
+        /// page stays, the others follow it as new documents.
+        /// </summary>
+        public void Disassemble(IIntsCollection DocIds)
+        {
+            foreach (Document document in select(DocIds))
+            {
+                document.DeleteRecognitionResults();
+                Pages pages = (Pages)document.Pages;
+                int position = documents.items.IndexOf(document);
+                while (pages.Count > 1)
+                {
+                    Page page = (Page)pages[1];
+                    pages.Remove(page);
+                    Document added = new Document(nextDocumentId(), new List<Page> { page }, null, document.Title);
+                    added.Batch = this;
+                    documents.items.Insert(++position, added);
                 }
             }
             Save();
         }
 
-        private static bool contains(IIntsCollection ids, int id)
+        public void DeleteRecognitionResults(IIntsCollection DocIds)
         {
-            for (int i = 0; i < ids.Count; i++)
-            {
-                if (ids[i] == id)
-                {
-                    return true;
-                }
-            }
-            return false;
+            select(DocIds).ForEach(document => document.DeleteRecognitionResults());
+            Save();
+        }
+
+        /// <summary>
+        /// A document left without pages leaves the batch.
+        /// </summary>
+        internal void Drop(Document document)
+        {
+            documents.items.Remove(document);
         }
 
         private void requireOpen()
@@ -281,7 +426,7 @@ namespace FCEngine
                 {
                     foreach (Document document in documents)
                     {
-                        document.Write(writer);
+                        document.WriteSaved(writer);
                     }
                 }
                 writer.WriteEndElement();
@@ -298,9 +443,6 @@ namespace FCEngine
         public void ForceApplyDocumentDefinition(IIntsCollection PageIds, ISectionDefinition Section) { throw new NotImplementedException(); }
         public void CheckRules(IIntsCollection DocIds) { throw new NotImplementedException(); }
         public IVerificationSession StartVerification(IIntsCollection DocIds) { throw new NotImplementedException(); }
-        public void Export(IIntsCollection DocIds, IExportParams Params) { throw new NotImplementedException(); }
-        public void DeleteRecognitionResults(IIntsCollection DocIds) { throw new NotImplementedException(); }
-        public void Disassemble(IIntsCollection DocIds) { throw new NotImplementedException(); }
     }
 
     public class Documents : ItemList<IDocument>, IDocuments
