@@ -326,6 +326,8 @@ namespace FCEngine.VisualComponents
             _overlay = new SelectionUIOverlay(_host);
             _overlay.Bounds = _root.Bounds;
             _overlay.RegionDoubleClick += overlay_RegionDoubleClick;
+            // The overlay takes no focus; the view does, so that the mouse wheel scrolls it.
+            _overlay.MouseDown += (s, e) => Focus();
             _host.AddService(typeof(ISelectionUIOverlayService), _overlay);
             Controls.Add(_overlay);
             _overlay.BringToFront();

@@ -110,6 +110,9 @@ namespace FCEngine.VisualComponents
         {
             this.InitializeComponent();
             TabStop = true;
+            // Mono scrolls a view to the top of its active control when that is larger than the
+            // view, so the overlay, as large as the document, never takes the focus.
+            SetStyle(ControlStyles.Selectable, false);
         }
 
         /// <summary>
