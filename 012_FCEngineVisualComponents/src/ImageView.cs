@@ -300,6 +300,7 @@ namespace FCEngine.VisualComponents
             {
                 PageImageControl page = new PageImageControl();
                 page.Initialize(_document.Pages[i]);
+                // Mono scrolls the view to the control that takes the focus at start.
                 page.TabStop = false;
                 _root.Controls.Add(page);
                 widest = Math.Max(widest, page.OriginalSize.Width);
