@@ -300,6 +300,7 @@ namespace FCEngine.VisualComponents
             {
                 PageImageControl page = new PageImageControl();
                 page.Initialize(_document.Pages[i]);
+                // Mono scrolls the view to the control that takes the focus at start.
                 page.TabStop = false;
                 _root.Controls.Add(page);
                 widest = Math.Max(widest, page.OriginalSize.Width);
@@ -326,6 +327,8 @@ namespace FCEngine.VisualComponents
             _overlay = new SelectionUIOverlay(_host);
             _overlay.Bounds = _root.Bounds;
             _overlay.RegionDoubleClick += overlay_RegionDoubleClick;
+            // The overlay takes no focus; the view does, so that the mouse wheel scrolls it.
+            _overlay.MouseDown += (s, e) => Focus();
             _host.AddService(typeof(ISelectionUIOverlayService), _overlay);
             Controls.Add(_overlay);
             _overlay.BringToFront();
