@@ -285,6 +285,10 @@ namespace Sample
                 vendorIdTextBox.Text = invoiceWrapper.GetTextFieldValue("Invoice Layout\\Vendor\\VendorId");
                 BUIdTextBox.Text = invoiceWrapper.GetTextFieldValue("Invoice Layout\\BU\\BUId");
             }
+            else
+            {
+                vendorIdTextBox.Text = BUIdTextBox.Text = "";
+            }
         }
 
         /// <summary>
