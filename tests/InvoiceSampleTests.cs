@@ -44,9 +44,23 @@ namespace Tests
             return Enumerable.Range(0, documents.Count).Select(i => documents[i]).Single(d => d.Title == title);
         }
 
+        /// <summary>
+        /// Double-clicks the document's title in the BatchView.
+        /// </summary>
         private static void open(Form form, string title)
         {
-            Ui.Call(form, "batchView_DocumentDoubleClick", Ui.Get<BatchView>(form, "batchView"), new DocumentDoubleClickEventArgs(document(form, title)));
+            Control label = controls(Ui.Get<BatchView>(form, "batchView")).First(control => control is Label && control.Text == title);
+            Ui.Call(label, "OnDoubleClick", EventArgs.Empty);
+        }
+
+        private static IEnumerable<Control> controls(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                yield return control;
+                foreach (Control child in controls(control))
+                    yield return child;
+            }
         }
 
         private static string text(Form form, string textBox)
