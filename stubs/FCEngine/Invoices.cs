@@ -119,22 +119,11 @@ namespace FCEngine
         /// </summary>
         internal static IField FindField(IDocument document, string path)
         {
-            IFields fields = document.Sections;
             IField field = null;
+            IFields fields = document.Sections;
             foreach (string name in path.Split('\\'))
             {
-                if (fields == null)
-                {
-                    return null;
-                }
-                field = null;
-                for (int i = 0; i < fields.Count && field == null; i++)
-                {
-                    if (fields[i].Name == name)
-                    {
-                        field = fields[i];
-                    }
-                }
+                field = fields == null ? null : fields.FindByName(name);
                 if (field == null)
                 {
                     return null;
