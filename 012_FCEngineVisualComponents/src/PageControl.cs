@@ -671,7 +671,7 @@ namespace FCEngine.VisualComponents
             this._pageError.Dock = System.Windows.Forms.DockStyle.Bottom;
             this._pageError.Location = new System.Drawing.Point(1, 185);
             this._pageError.Name = "_pageError";
-            this._pageError.Padding = new System.Windows.Forms.Padding(1);
+            this._pageError.Padding = new System.Windows.Forms.Padding(0);
             this._pageError.Size = new System.Drawing.Size(214, 15);
             this._pageError.TabIndex = 0;
             this._pageError.Text = "pageError";
@@ -685,7 +685,7 @@ namespace FCEngine.VisualComponents
             this._pageTypeName.Dock = System.Windows.Forms.DockStyle.Bottom;
             this._pageTypeName.Location = new System.Drawing.Point(1, 170);
             this._pageTypeName.Name = "_pageTypeName";
-            this._pageTypeName.Padding = new System.Windows.Forms.Padding(1);
+            this._pageTypeName.Padding = new System.Windows.Forms.Padding(0);
             this._pageTypeName.Size = new System.Drawing.Size(214, 15);
             this._pageTypeName.TabIndex = 1;
             this._pageTypeName.Text = "pageTypeName";
