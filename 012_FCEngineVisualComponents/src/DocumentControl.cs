@@ -146,12 +146,15 @@ namespace FCEngine.VisualComponents
 
         /// <summary>
         /// The tile takes the focus from a page tile, which selects itself when it gets the focus
-        /// again.
+        /// again. A right click keeps the selection it falls in, for the context menu.
         /// </summary>
         private void mouseDownHandler(object sender, MouseEventArgs e)
         {
             Focus();
-            _controlsManager.SelectionController.UpdateSelection(this, Control.ModifierKeys);
+            if (e.Button != MouseButtons.Right || !Selected)
+            {
+                _controlsManager.SelectionController.UpdateSelection(this, Control.ModifierKeys);
+            }
         }
 
         private void doubleClickHandler(object sender, EventArgs e)
