@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// 012's DocumentView on the first sample invoice, recognized by the stand-in as 005 and 007 do it.
+    /// 012's DocumentView on a sample invoice, recognized by the stand-in as 005 and 007 do it.
     /// </summary>
     public class DocumentViewTests
     {
