@@ -304,13 +304,14 @@ namespace Tests
         }
 
         /// <summary>
-        /// A key as the box gets it: its key down, then the text it types over the selection.
+        /// A key as the box gets it from the message loop: its PreviewKeyDown, then the text it
+        /// types over the selection.
         /// </summary>
         private static void type(RichTextBox box, int position, string text, Keys key = Keys.D7)
         {
             if (box.SelectionLength == 0)
                 box.SelectionStart = position;
-            Ui.Call(box, "OnKeyDown", new KeyEventArgs(key));
+            Ui.Call(box, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(key));
             box.SelectedText = text;
         }
 

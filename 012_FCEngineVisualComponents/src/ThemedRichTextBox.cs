@@ -197,16 +197,6 @@ namespace FCEngine.VisualComponents
         }
 
         /// <summary>
-        /// Mono raises no PreviewKeyDown for the box: its KeyDown, which comes before the text
-        /// changes too, raises it.
-        /// </summary>
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            this.OnPreviewKeyDown(new PreviewKeyDownEventArgs(e.KeyData));
-            base.OnKeyDown(e);
-        }
-
-        /// <summary>
         /// Process Windows messages to check whether the control border should be drawn or not
         /// </summary>
         /// <param name="m"></param>
