@@ -33,11 +33,11 @@ namespace FCEngine
             return new Region();
         }
 
-        public IPredefinedLanguages PredefinedLanguages { get { return null; } }
-        public IImageProcessingTools CreateImageProcessingTools() { throw new NotImplementedException(); }
+        public IPredefinedLanguages PredefinedLanguages { get { return Languages.All; } }
+        public IImageProcessingTools CreateImageProcessingTools() { return new ImageProcessingTools(); }
         public IDocumentDefinition CreateDocumentDefinitionFromAFL(string AflPath, string Language) { throw new NotImplementedException(); }
-        public ITrainingBatch CreateTrainingBatch(string FolderPath, string Language) { throw new NotImplementedException(); }
-        public ITrainingBatch OpenTrainingBatch(string FolderPath) { throw new NotImplementedException(); }
+        public ITrainingBatch CreateTrainingBatch(string FolderPath, string Language) { return TrainingBatch.Create(FolderPath, Language); }
+        public ITrainingBatch OpenTrainingBatch(string FolderPath) { return TrainingBatch.Open(FolderPath); }
         public IIntsCollection CreateIntsCollection() { throw new NotImplementedException(); }
         public IFieldValuesCollection CreateFieldValuesCollection() { throw new NotImplementedException(); }
         public ICharParams CreateCharParams() { throw new NotImplementedException(); }

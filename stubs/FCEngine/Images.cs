@@ -92,6 +92,7 @@ namespace FCEngine
     {
         private readonly PageImage image;
         private PageImage preview;
+        private PageImage blackWhite;
 
         internal ImageDocument(Bitmap bitmap)
         {
@@ -127,7 +128,17 @@ namespace FCEngine
 
         public IImage BlackWhiteImage
         {
-            get { return image; }
+            get
+            {
+                lock (image)
+                {
+                    if (blackWhite == null)
+                    {
+                        blackWhite = new PageImage(FCEngine.BlackWhite.Convert(image.Bitmap));
+                    }
+                    return blackWhite;
+                }
+            }
         }
     }
 
