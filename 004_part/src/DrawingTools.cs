@@ -63,5 +63,35 @@ namespace Sample
                 }
             }
         }
+
+        /// <summary>
+        /// A copy of the image, as large as fits in the size with its proportions kept.
+        /// </summary>
+        public static Image ScaleImage(Image image, Size size)
+        {
+            float scale = Math.Min((float)size.Width / image.Width, (float)size.Height / image.Height);
+            Bitmap result = new Bitmap(Math.Max(1, (int)(image.Width * scale)), Math.Max(1, (int)(image.Height * scale)));
+            using (Graphics g = Graphics.FromImage(result))
+            {
+                g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                g.DrawImage(image, 0, 0, result.Width, result.Height);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Draws the name and, right after it, the value in bold; returns the size of the line.
+        /// </summary>
+        public static SizeF DrawNamedValue(Graphics g, string name, string value, Font font, Brush brush, PointF point)
+        {
+            SizeF nameSize = g.MeasureString(name, font);
+            g.DrawString(name, font, brush, point);
+            using (Font bold = new Font(font, FontStyle.Bold))
+            {
+                SizeF valueSize = g.MeasureString(value, bold);
+                g.DrawString(value, bold, brush, point.X + nameSize.Width, point.Y);
+                return new SizeF(nameSize.Width + valueSize.Width, Math.Max(nameSize.Height, valueSize.Height));
+            }
+        }
     }
 }
