@@ -207,6 +207,13 @@ namespace Sample
             this.Width -= this.leftPanel.Width;
         }
 
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.Run(new MainForm());
+        }
+
         /// <summary>
         /// This releases only the designer container and the base form. The engine, batch and image
         /// fields below are not touched here.
@@ -1593,7 +1600,9 @@ namespace Sample
 			handle.CloseHandle();
 			// The bitmap is already copied, so the COM wrappers can be released at once instead of
 			// waiting for finalization.
+			if (Marshal.IsComObject(image))
 			Marshal.ReleaseComObject(image);
+			if (Marshal.IsComObject(imageDocument))
 			Marshal.ReleaseComObject(imageDocument);
 			return result;
 		}
@@ -3410,8 +3419,10 @@ namespace Sample
 
 		private string generateTutorialPath()
 		{
-			string training = FceConfig.GetSamplesFolder() + @"\SampleImages\Training\";
-			return training + tutorialComboBox.SelectedItem.ToString();
+			// Combined with the system's separator: the images of the folder are read through
+			// System.Drawing, which takes no '\' for a separator on Mono.
+			string training = Path.Combine(FceConfig.GetSamplesFolder(), "SampleImages", "Training");
+			return Path.Combine(training, tutorialComboBox.SelectedItem.ToString());
 		}
 
 		// @tutorial selector index has changed
