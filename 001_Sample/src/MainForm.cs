@@ -250,7 +250,7 @@ namespace Sample
 
             {
                 string folderName = FceConfig.GetSamplesFolder() + "\\SampleImages\\Training\\";
-                foreach (string subfolderName in Directory.GetDirectories(folderName))
+                foreach (string subfolderName in Directory.GetDirectories(folderName).OrderBy(name => name))
                 {
                     string baseName = Path.GetFileName(subfolderName);
                     if (!baseName.StartsWith(".") && !baseName.StartsWith("~"))
@@ -259,9 +259,8 @@ namespace Sample
                     }
                 }
                 this.tutorialComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-                // Index 1 needs at least two tutorial subfolders; with fewer, the assignment
-                // throws.
-                this.tutorialComboBox.SelectedIndex = 1;
+                // The second tutorial subfolder, or the only one.
+                this.tutorialComboBox.SelectedIndex = Math.Min(1, this.tutorialComboBox.Items.Count - 1);
             }
 
             this.tutorialRadioButton.Checked = tutorialMode;
@@ -582,7 +581,7 @@ namespace Sample
                     else
                     {
                         showWizardPanel(this.wizardVerifyLayoutPanel);
-                        updateFieldList();
+                        updateFieldListRerecognizeAll();
                         // drawNew ends up true when the current field already has a block on this
                         // page. Drawing a new box is then turned off, so each field gets at most
                         // one box here. Text fields draw in lime, all others in red.
@@ -1305,14 +1304,14 @@ namespace Sample
 					// second pass must use the same test, or the array indices and the files fall
 					// out of step.
 					for (int n = 0; n < files.Length; n++) {
-						if ("*.tif;*.png;*.jpg;*.bmp;*.jpeg;*.tiff;*.gif;*.pdf".Contains(Path.GetExtension(files[n]).ToLower())) {
+						if ("*.tif;*.png;*.jpg;*.bmp;*.jpeg;*.tiff;*.gif;*.pdf".Split(';').Contains("*" + Path.GetExtension(files[n]).ToLower())) {
 							count++;
 						}
 					}
 					imageFiles = new ImageFileEntry[count];
 					int i = 0;
 					for (int n = 0; n < files.Length; n++) {
-						if ("*.tif;*.png;*.jpg;*.bmp;*.jpeg;*.tiff;*.gif;*.pdf".Contains(Path.GetExtension(files[n]).ToLower())) {
+						if ("*.tif;*.png;*.jpg;*.bmp;*.jpeg;*.tiff;*.gif;*.pdf".Split(';').Contains("*" + Path.GetExtension(files[n]).ToLower())) {
 							imageFiles[i].Path = files[n];
 							imageFiles[i].State = ImageFileEntry.States.Undefined;
 							i++;
@@ -1324,6 +1323,7 @@ namespace Sample
 				}
 				else
 				{
+					imageFiles = new ImageFileEntry[0];
 					setSelectedImage(-1);
 				}
 			} finally {
@@ -1359,14 +1359,7 @@ namespace Sample
 			// PDFs are opened through the engine, and only their first page is shown. Other
 			// formats go straight to the PictureBox.
 			if (path.ToLower().EndsWith(".pdf")) {
-				IImageProcessingTools tools = engine.CreateImageProcessingTools();
-				IImageFile imageFile = tools.OpenImageFile(path);
-				IImage image = imageFile.OpenImagePage(0);
-				// FromHbitmap makes its own copy of the GDI bitmap, so the engine handle can be
-				// closed right after.
-				IHandle handle = image.GetPicture(null, 0);
-				pictureBox.Image = Image.FromHbitmap(handle.Handle);
-				handle.CloseHandle();
+				pictureBox.Image = loadPdfPage(path);
 			} else {
 				pictureBox.Load(path);
 			}
@@ -1377,6 +1370,19 @@ namespace Sample
 			skipMenuItem.Enabled = !wizardStartPanel.Visible;
 		}
 		
+		Image loadPdfPage (string path)
+		{
+			IImageProcessingTools tools = engine.CreateImageProcessingTools();
+			IImageFile imageFile = tools.OpenImageFile(path);
+			IImage image = imageFile.OpenImagePage(0);
+			// FromHbitmap makes its own copy of the GDI bitmap, so the engine handle can be
+			// closed right after.
+			IHandle handle = image.GetPicture(null, 0);
+			Image result = Image.FromHbitmap(handle.Handle);
+			handle.CloseHandle();
+			return result;
+		}
+
 		void loadThumbnails (bool forceReload)
 		{
 			if (flowLayoutPanel.Controls.Count > 0) {
@@ -1422,7 +1428,8 @@ namespace Sample
 					panel.Controls.Add(innerPanel);
 					// The using block releases the source image once the separate thumbnail bitmap
 					// has been drawn.
-					using (Image image = Image.FromFile(imageFile.Path)) {
+					// PDFs are read through the engine, as setSelectedImage does.
+					using (Image image = imageFile.Path.ToLower().EndsWith(".pdf") ? loadPdfPage(imageFile.Path) : Image.FromFile(imageFile.Path)) {
 						float scaleHeight = (float)image.Height / height;
 						float scaleWidth = (float)image.Width / width;
 						// Divide by the larger ratio so the image fits the 120x120 box. A
@@ -1853,7 +1860,7 @@ namespace Sample
 				nextButton.Enabled = hasField;
 			}
 			updatePageBlocks();
-			updateFieldList();
+			updateFieldListRerecognizeAll();
 		}
 
         void prepareSelectReferencies()
@@ -1870,7 +1877,7 @@ namespace Sample
             }
             if (tutorialMode)
             {
-                ITrainingPage page = trainingBatch.Pages[0];
+                ITrainingPage page = currentPage;
                 IRegion coordinates = null;
                 if (!hasField)
                 {
@@ -1908,7 +1915,7 @@ namespace Sample
                 nextButton.Enabled = hasField;
             }
 			updatePageBlocks();
-            updateReferencesList(referencesTableLayoutPanel, null, false);
+            updateReferencesList(referencesTableLayoutPanel, null, true);
 		}
 
 		int findNextToVerify ()
@@ -2309,7 +2316,7 @@ namespace Sample
                     if (prepareTrainingNextImage())
                     {
                         showWizardPanel(wizardVerifyLayoutPanel);
-                        updateFieldList();
+                        updateFieldListRerecognizeAll();
                         MessageBox.Show("During the test you have added some images to the training set. Now it is time to 'train' them.");
                     }
                     else
@@ -3513,7 +3520,7 @@ namespace Sample
 				}
 			}
 
-			string selectedDefinition = verifySetDefinitionComboBox.SelectedItem.ToString();
+			string selectedDefinition = Convert.ToString(verifySetDefinitionComboBox.SelectedItem);
 			if (selectedDefinition.Length > 0)
 			{
 				// "Add New..." is an entry in the list, not a definition name.
@@ -3720,8 +3727,8 @@ namespace Sample
 
 				try
 				{
-					// currentPage ends on the last page using this template. All of its pages are
-					// marked unverified.
+					// All of the type's pages are marked unverified; currentPage is cleared after
+					// the loop, so verification starts at the first of them.
 					for (int i = 0; i < trainingBatch.Pages.Count; i++)
 					{
 						ITrainingDefinition definition = trainingBatch.Pages[i].Definition;
@@ -3733,7 +3740,7 @@ namespace Sample
 							trainingBatch.Pages[i].IsLayoutVerified = false;
 						}
 					}
-
+					currentPage = null;
 
 					showWizardPanel(wizardVerifyLayoutPanel);
 					nextButton_Click(null, null);
