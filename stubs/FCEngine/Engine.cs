@@ -64,11 +64,11 @@ namespace FCEngine
             return text;
         }
 
-        public IPredefinedLanguages PredefinedLanguages { get { return null; } }
-        public IImageProcessingTools CreateImageProcessingTools() { throw new NotImplementedException(); }
+        public IPredefinedLanguages PredefinedLanguages { get { return Languages.All; } }
+        public IImageProcessingTools CreateImageProcessingTools() { return new ImageProcessingTools(); }
         public IDocumentDefinition CreateDocumentDefinitionFromAFL(string AflPath, string Language) { throw new NotImplementedException(); }
-        public ITrainingBatch CreateTrainingBatch(string FolderPath, string Language) { throw new NotImplementedException(); }
-        public ITrainingBatch OpenTrainingBatch(string FolderPath) { throw new NotImplementedException(); }
+        public ITrainingBatch CreateTrainingBatch(string FolderPath, string Language) { return TrainingBatch.Create(FolderPath, Language); }
+        public ITrainingBatch OpenTrainingBatch(string FolderPath) { return TrainingBatch.Open(FolderPath); }
     }
 
     public class ImageLoadingParams : IImageLoadingParams
