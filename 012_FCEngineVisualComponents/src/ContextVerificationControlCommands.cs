@@ -7,9 +7,8 @@ namespace FCEngine.VisualComponents {
     internal class ContextVerificationControlCommands : ControlCommands, IContextVerificationControlCommands {
         #region Members
         /// <summary>
-        /// None of these fields is assigned here, so every property below returns null until
-        /// something else sets the backing field; callers such as the key handler call ForceExecute
-        /// on them directly.
+        /// Each field is made once in the constructor; callers such as the key handler call
+        /// ForceExecute on them directly.
         /// </summary>
         private ICommand _confirmField;
         private ICommand _copy;
@@ -26,6 +25,23 @@ namespace FCEngine.VisualComponents {
         private ICommand _toggleCharacterImagesCutting;
         private ICommand _toggleShowSpecialSymbols;
         #endregion
+
+        public ContextVerificationControlCommands() {
+            _confirmField = Add();
+            _copy = Add();
+            _cut = Add();
+            _deferField = Add();
+            _deleteSelected = Add();
+            _insertLineBreak = Add();
+            _mergeBlocks = Add();
+            _nextField = Add();
+            _nextUnconfident = Add();
+            _paste = Add();
+            _previousField = Add();
+            _previousUnconfident = Add();
+            _toggleCharacterImagesCutting = Add();
+            _toggleShowSpecialSymbols = Add();
+        }
 
         #region Properties
         /// <summary>

@@ -138,7 +138,7 @@ namespace FCEngine.VisualComponents
             addBlocksCore();
             // The blocks must exist before images are loaded. The collection handler is attached
             // last so that loading does not mark the object Uncertain.
-            loadBlockImages(Image.FromHbitmap(_verificationObject.ContextImage));
+            loadBlockImages(Image.FromHbitmap(new IntPtr(_verificationObject.ContextImage)));
             _blocks.CollectionChanged += blockCollectionChanged;
         }
 
@@ -211,13 +211,13 @@ namespace FCEngine.VisualComponents
             IField subField;
             for (int i = 0; i < checkmarks.Count; i++)
             {
-                subField = checkmarks.Element[i];
+                subField = checkmarks[i];
                 ICharParams charParams = Engine.CreateCharParams();
 
                 charParams.IsSuspicious = subField.Value.IsSuspicious;
                 // Only the first block region of each checkbox is used for its crop. A checkbox
                 // with no blocks makes this index fail.
-                IRectangle contextRectangle = subField.Blocks.Element[0].Region.BoundingRectangle;
+                IRectangle contextRectangle = subField.Blocks.Item(0).Region.BoundingRectangle;
                 Rectangle rect = Rectangle.FromLTRB(contextRectangle.Left, contextRectangle.Top, contextRectangle.Right, contextRectangle.Bottom);
                 // Empty rectangles stay empty so that later steps still treat them as having no
                 // image. Otherwise the rectangle is moved from page coordinates into context-image
@@ -384,7 +384,7 @@ namespace FCEngine.VisualComponents
 
                 for (int i = 0; i < checkmarks.Count; i++)
                 {
-                    IField subField = checkmarks.Element[i];
+                    IField subField = checkmarks[i];
                     // Block i is matched to checkbox i by position. This assumes the blocks have
                     // not been reordered and that no line breaks were inserted before them.
                     symbol = _blocks[i].Symbol;

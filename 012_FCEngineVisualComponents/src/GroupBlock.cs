@@ -3,7 +3,7 @@ namespace FCEngine.VisualComponents
     using System;
     using System.Drawing;
 
-    using Interfaces = FCEngine.Interfaces;
+    using Interfaces = FCEngine;
     using Localization = FCEngine.VisualComponents.Resources.Localizer;
 
     /// <summary>
@@ -131,7 +131,7 @@ namespace FCEngine.VisualComponents
                         // Standard symbols pass their value through as text. Other types store
                         // FCEChecked when the value equals Checked, and FCEUnchecked for any other
                         // value.
-                        if (groupSymbol.Type == GroupSymbol.GroupSymbolType.Standard)
+                        if (groupSymbol.Type == SymbolType.Char)
                         {
                             groupVerificationObject.Symbol = Convert.ToString(Symbol.Value);
                             // The VOS_IMAGE state is never copied to the object.

@@ -6,7 +6,7 @@ namespace FCEngine.VisualComponents
     {
         /// <summary>
         /// Each getter returns the stored command object itself, so every caller of a property
-        /// shares one instance for that command. No command is created or replaced in this class.
+        /// shares one instance for that command, made once in the constructor.
         /// </summary>
         private ICommand _previousGroup;
         private ICommand _nextGroup;
@@ -15,6 +15,17 @@ namespace FCEngine.VisualComponents
         private ICommand _postponeSelected;
         private ICommand _confirmSelected;
         private ICommand _toggleSymbolState;
+
+        public GroupVerificationControlCommands()
+        {
+            _previousGroup = Add();
+            _nextGroup = Add();
+            _confirmAll = Add();
+            _postponeAll = Add();
+            _postponeSelected = Add();
+            _confirmSelected = Add();
+            _toggleSymbolState = Add();
+        }
 
         #region IGroupVerificationControlCommands Members
 

@@ -3,7 +3,6 @@ namespace FCEngine.VisualComponents
     using System;
     using System.Collections.Generic;
     using System.Drawing;
-    using FCEngine.Interfaces;
 
     /// <summary>
     /// Descriptor for verification group.

@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using FCEngine.Interfaces.Collections;
-using FCEngine.Interfaces.Enums;
+using Verification = FCEngine.VisualComponents;
 using FCEngine.VisualComponents.Resources;
 
 namespace FCEngine.VisualComponents {

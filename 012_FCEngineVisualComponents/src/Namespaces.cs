@@ -15,7 +15,3 @@ namespace FCEngine.VisualComponents.Resources.Helpers
 namespace FCEngine.VisualComponents.TextFieldVerification.Commands
 {
 }
-
-namespace FCEngine.VisualComponents.UndoRedoFramework
-{
-}

@@ -1,8 +1,6 @@
 using System;
-using FCEngine.Interfaces.Collections;
-using FCEngine.Interfaces.Enums;
 using FCEngine.VisualComponents.Resources;
-using _VisualComponents = FCEngine.VisualComponents.Verification;
+using _VisualComponents = FCEngine.VisualComponents;
 
 namespace FCEngine.VisualComponents {
     /// <summary>

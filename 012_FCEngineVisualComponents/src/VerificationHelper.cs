@@ -1,5 +1,4 @@
 using System;
-using FCEngine.Interfaces.Enums;
 using FCEngine.VisualComponents.Resources;
 
 namespace FCEngine.VisualComponents {
@@ -12,10 +11,9 @@ namespace FCEngine.VisualComponents {
         /// </summary>
         /// <param name="state">State to localize.</param>
         /// <returns>Localized value.</returns>
-        /// <exception cref="ArgumentException"><paramref name="state"/> is invalid value.</exception>
         public static String Localize(VerificationObjectStateEnum state) {
-            // Only these four states have localized names. Any other value, including an undefined
-            // value cast to the enum, throws ArgumentException, so a new state needs a case here.
+            // Only these four states have localized names. Any other value, such as Postpone, is
+            // shown by its name.
             switch (state) {
                 case VerificationObjectStateEnum.Confirmed:
                     return Localizer.VOS_Confirmed;
@@ -26,7 +24,7 @@ namespace FCEngine.VisualComponents {
                 case VerificationObjectStateEnum.Uncertain:
                     return Localizer.VOS_Uncertain;
             }
-            throw new ArgumentException();
+            return state.ToString();
         }
 
     }
