@@ -462,12 +462,13 @@ namespace FCEngine.VisualComponents
         }
 
         /// <summary>
-        /// Control characters (Enter, Backspace, Ctrl+letter) belong to the commands, not to the
-        /// symbol.
+        /// Control characters (Enter, Backspace, Ctrl+letter) and characters typed with Ctrl or Alt
+        /// alone (Ctrl+KeyPad+, Alt+1) belong to the commands, not to the symbol.
         /// </summary>
         private void blockViewerKeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsControl(e.KeyChar))
+            Keys modifiers = ModifierKeys & (Keys.Control | Keys.Alt);
+            if (!char.IsControl(e.KeyChar) && modifiers != Keys.Control && modifiers != Keys.Alt)
             {
                 OnBlockViewerKeyPress((BlockViewer)sender, e);
             }

@@ -21,6 +21,7 @@ namespace FCEngine.VisualComponents
         private IVerificationSession _session;
         private IVerificationWorkSet _workSet;
         private VerificationNavigator _navigator;
+        private Control _activeControl;
         private bool _nothingToVerify;
 
         /// <summary>
@@ -68,6 +69,10 @@ namespace FCEngine.VisualComponents
             get { return _contextVerificationControl.SplitterDistance; }
             set
             {
+                // The hidden control is not laid out: it gets the size it will have when shown,
+                // so that its splitter can go there too.
+                _contextVerificationControl.Size = ClientSize;
+                _groupVerificationControl.Size = ClientSize;
                 _contextVerificationControl.SplitterDistance = value;
                 _groupVerificationControl.SplitterDistance = value;
             }
@@ -99,7 +104,7 @@ namespace FCEngine.VisualComponents
         {
             if (_session != null)
             {
-                if (_contextVerificationControl.Visible && _contextVerificationControl.CurrentField != null)
+                if (_activeControl == _contextVerificationControl && _contextVerificationControl.CurrentField != null)
                 {
                     _contextVerificationControl.SaveCurrentTextChanges();
                 }
@@ -139,11 +144,13 @@ namespace FCEngine.VisualComponents
         }
 
         /// <summary>
-        /// Shows the control and hands it the work set. When the session ended meanwhile (the
-        /// control's start went through to the last work set), the control is ended again.
+        /// Shows the control instead of the other and hands it the work set. When the session
+        /// ended meanwhile (the control's start went through to the last work set), the control is
+        /// ended again.
         /// </summary>
         private void start(Control control)
         {
+            _activeControl = control;
             _contextVerificationControl.Visible = control == _contextVerificationControl;
             _groupVerificationControl.Visible = control == _groupVerificationControl;
             IVerificationControl verificationControl = (IVerificationControl)control;
@@ -222,6 +229,7 @@ namespace FCEngine.VisualComponents
             Name = "VerificationView";
             Size = new System.Drawing.Size(852, 668);
             ResumeLayout(false);
+            PerformLayout();
         }
     }
 }
