@@ -240,6 +240,7 @@ namespace FCEngine
     public enum VerificationObjectTypeEnum
     {
         eVOT_Group,
+        eVOT_Context,
     }
 
     public enum WordModelTypeEnum

@@ -378,7 +378,7 @@ namespace FCEngine
         public void ApplyDocumentDefinitions(IIntsCollection DocIds, bool Incremental, ISectionDefinitionsCollection Sections) { throw new NotImplementedException(); }
         public void ForceApplyDocumentDefinition(IIntsCollection PageIds, ISectionDefinition Section) { throw new NotImplementedException(); }
         public void CheckRules(IIntsCollection DocIds) { throw new NotImplementedException(); }
-        public IVerificationSession StartVerification(IIntsCollection DocIds) { throw new NotImplementedException(); }
+        public IVerificationSession StartVerification(IIntsCollection DocIds) { return new VerificationSession(select(DocIds)); }
     }
 
     public class Documents : ItemList<IDocument>, IDocuments
