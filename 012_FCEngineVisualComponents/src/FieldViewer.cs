@@ -326,10 +326,12 @@ namespace FCEngine.VisualComponents
 
         /// <summary>
         /// Drops the viewers of blocks that left the collection, makes viewers for blocks that came
-        /// in, and puts the viewers in the blocks' order.
+        /// in, and puts the viewers in the blocks' order. When the focused viewer goes, the current
+        /// block's viewer takes the focus, or this viewer until there is one.
         /// </summary>
         private void blocksCollectionChanged(object sender, EventArgs e)
         {
+            bool focused = ContainsFocus;
             _flowLayoutPanel.SuspendLayout();
             try
             {
@@ -355,6 +357,18 @@ namespace FCEngine.VisualComponents
             finally
             {
                 _flowLayoutPanel.ResumeLayout(true);
+            }
+            if (focused && !_flowLayoutPanel.ContainsFocus)
+            {
+                BlockViewer current = FindCurrentBlockViewer();
+                if (current != null)
+                {
+                    current.Focus();
+                }
+                else
+                {
+                    Focus();
+                }
             }
             if (BlockCollectionChanged != null)
             {
