@@ -16,7 +16,8 @@
 // when enough of it is dark; a CheckmarkGroup holds Checkmark fields and its value is the checked
 // ones; a Picture's value is its part of the page; a Group holds fields. Repeat/Step: instance i
 // of the field is its rectangle (a group: its children) moved down by i * Step, up to Repeat
-// instances. A Required field whose value is empty gives a rule error.
+// instances. A Required field whose value is empty gives a rule error. A text field's language,
+// when one is given: see RecognitionParams.cs.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -25,11 +26,13 @@ using System.Xml;
 
 namespace FCEngine
 {
-    public class DocumentDefinition : IDocumentDefinition
+    public class DocumentDefinition : IDocumentDefinition, ICustomStorage
     {
         internal readonly List<FieldDefinitionData> ReferenceTexts = new List<FieldDefinitionData>();
         internal readonly List<FieldDefinitionData> Sections = new List<FieldDefinitionData>();
+        internal readonly List<FieldDefinitionData> AllFields = new List<FieldDefinitionData>();
         internal Size ReferenceSize;
+        private XmlElement root;
 
         private DocumentDefinition()
         {
@@ -37,7 +40,7 @@ namespace FCEngine
 
         public string Name { get; private set; }
 
-        internal string Language { get; private set; }
+        internal string Language { get; set; }
 
         /// <summary>
         /// The definition's one section for the pages: named as the definition, with the fields
@@ -52,8 +55,16 @@ namespace FCEngine
 
         internal static DocumentDefinition Load(string path)
         {
-            XmlElement root = EngineError.LoadXml(path, "document definition", "DocumentDefinition");
+            return Read(EngineError.LoadXml(path, "document definition", "DocumentDefinition"));
+        }
+
+        /// <summary>
+        /// The definition an element holds: a definition file's root, or a class of a classifier.
+        /// </summary>
+        internal static DocumentDefinition Read(XmlElement root)
+        {
             DocumentDefinition definition = new DocumentDefinition();
+            definition.root = root;
             definition.Name = root.GetAttribute("Name");
             definition.Language = root.GetAttribute("Language");
             definition.ReferenceSize = new Size(ReadNumber(root, "Width"), ReadNumber(root, "Height"));
@@ -93,7 +104,35 @@ namespace FCEngine
 
         public IInvoiceSettings InvoiceSettings { get { return null; } }
         public IInvoiceTrainer InvoiceTrainer { get { return null; } }
-        public void Check() { throw new NotImplementedException(); }
+
+        /// <summary>
+        /// Fails when a field's regular expression is not one.
+        /// </summary>
+        public void Check()
+        {
+            AllFields.ForEach(field => field.Params.Text.Check(field.Name));
+        }
+
+        /// <summary>
+        /// The definition as it was read, in its language, with its fields' languages.
+        /// </summary>
+        public void SaveToFile(string FilePath)
+        {
+            root.SetAttribute("Language", Language);
+            AllFields.ForEach(field => field.Params.Text.Write());
+            try
+            {
+                root.OwnerDocument.Save(EngineError.LocalPath(FilePath));
+            }
+            catch (Exception e)
+            {
+                throw EngineError.Fail("Can't save document definition " + Name + " to " + FilePath + ": " + e.Message);
+            }
+        }
+
+        public void LoadFromFile(string FilePath) { throw new NotImplementedException(); }
+        public void SaveToStream(IWriteStream Stream) { throw new NotImplementedException(); }
+        public void LoadFromStream(IReadStream Stream) { throw new NotImplementedException(); }
     }
 
     public class SectionDefinition : ISectionDefinition
@@ -140,6 +179,7 @@ namespace FCEngine
         public int Step;
         public readonly List<FieldDefinitionData> Children = new List<FieldDefinitionData>();
         public FieldDefinitionData Parent;
+        public RecognitionParams Params;
         private DocumentDefinition definition;
 
         public static FieldDefinitionData Read(XmlElement element, DocumentDefinition definition, FieldDefinitionData parent, ref int lastId)
@@ -156,6 +196,8 @@ namespace FCEngine
             field.Required = element.GetAttribute("Required") == "true";
             field.Repeat = DocumentDefinition.ReadNumber(element, "Repeat");
             field.Step = DocumentDefinition.ReadNumber(element, "Step");
+            field.Params = new RecognitionParams(element);
+            definition.AllFields.Add(field);
             foreach (XmlElement child in element.SelectNodes("Field"))
             {
                 field.Children.Add(Read(child, definition, field, ref lastId));
@@ -188,6 +230,6 @@ namespace FCEngine
         bool IFieldDefinition.IsCalculable { get { return false; } }
         FieldValueVerificationEnum IFieldDefinition.MarkFieldValueForVerification { get { return default(FieldValueVerificationEnum); } }
         bool IFieldDefinition.IsManuallyEntered { get { return false; } }
-        IRecognitionParams IFieldDefinition.RecognitionParams { get { return null; } }
+        IRecognitionParams IFieldDefinition.RecognitionParams { get { return Params; } }
     }
 }
