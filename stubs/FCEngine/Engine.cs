@@ -66,7 +66,7 @@ namespace FCEngine
 
         public IPredefinedLanguages PredefinedLanguages { get { return Languages.All; } }
         public IImageProcessingTools CreateImageProcessingTools() { return new ImageProcessingTools(); }
-        public IDocumentDefinition CreateDocumentDefinitionFromAFL(string AflPath, string Language) { throw new NotImplementedException(); }
+        public IDocumentDefinition CreateDocumentDefinitionFromAFL(string AflPath, string Language) { return TrainingDefinition.LoadAFL(AflPath, Language); }
         public ITrainingBatch CreateTrainingBatch(string FolderPath, string Language) { return TrainingBatch.Create(FolderPath, Language); }
         public ITrainingBatch OpenTrainingBatch(string FolderPath) { return TrainingBatch.Open(FolderPath); }
     }

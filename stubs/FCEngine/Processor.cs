@@ -7,11 +7,14 @@ namespace FCEngine
 {
     /// <summary>
     /// Takes images from its queue, or from a custom image source; each image file makes one
-    /// document, matched against the definitions in the order they were added.
+    /// document, matched against the definitions in the order they were added. Given a
+    /// classifier, it matches the document against the classes first, and then against the
+    /// definitions named as the class found.
     /// </summary>
     public class FlexiCaptureProcessor : IFlexiCaptureProcessor
     {
         private readonly List<DocumentDefinition> definitions = new List<DocumentDefinition>();
+        private List<DocumentDefinition> classes;
         private readonly Queue<string> imageFiles = new Queue<string>();
         private IImageSource imageSource;
         private IProcessingError lastError;
@@ -19,6 +22,24 @@ namespace FCEngine
         public void AddDocumentDefinitionFile(string FilePath)
         {
             definitions.Add(FCEngine.DocumentDefinition.Load(FilePath));
+        }
+
+        public void AddDocumentDefinition(IDocumentDefinition DocumentDefinition)
+        {
+            definitions.Add((DocumentDefinition)DocumentDefinition);
+        }
+
+        /// <summary>
+        /// A classifier (.cfl, see TrainingDefinitions.cs): its classes are definitions with
+        /// reference texts and no fields.
+        /// </summary>
+        public void AddClassificationTreeFile(string FilePath)
+        {
+            classes = new List<DocumentDefinition>();
+            foreach (System.Xml.XmlElement element in EngineError.LoadXml(FilePath, "classifier", "Classifier").SelectNodes("Class"))
+            {
+                classes.Add(FCEngine.DocumentDefinition.Read(element));
+            }
         }
 
         public void AddImageFile(string FilePath)
@@ -85,7 +106,16 @@ namespace FCEngine
                 return null;
             }
             Document document = new Document(pages, Path.GetFileName(EngineError.LocalPath(path)));
-            document.Recognize(definitions);
+            if (classes == null)
+            {
+                document.Recognize(definitions);
+            }
+            else
+            {
+                document.Recognize(classes);
+                IDocumentDefinition found = document.DocumentDefinition;
+                document.Recognize(definitions.FindAll(definition => found != null && definition.Name == found.Name));
+            }
             return document;
         }
 
@@ -150,10 +180,8 @@ namespace FCEngine
             }
         }
 
-        public void AddClassificationTreeFile(string FilePath) { throw new NotImplementedException(); }
         public void ResumeProcessing(bool Retry) { throw new NotImplementedException(); }
         public void SetForceApplyDocumentDefinition(bool NewValue) { throw new NotImplementedException(); }
-        public void AddDocumentDefinition(IDocumentDefinition DocumentDefinition) { throw new NotImplementedException(); }
         public void SetUseFirstMatchedDocumentDefinition(bool NewValue) { throw new NotImplementedException(); }
         public void SetDeleteBlankPages(bool NewValue) { throw new NotImplementedException(); }
         public void ExportDocument(IDocument Document, string ExportRootFolder) { throw new NotImplementedException(); }

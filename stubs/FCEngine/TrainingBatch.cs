@@ -64,6 +64,14 @@ namespace FCEngine
             return ++lastId;
         }
 
+        /// <summary>
+        /// The batch's folder, where the engine makes its files.
+        /// </summary>
+        internal string Folder
+        {
+            get { return folder; }
+        }
+
         internal static TrainingBatch Create(string folderPath, string language)
         {
             Languages.Check(language);
@@ -140,12 +148,81 @@ namespace FCEngine
             save();
         }
 
+        /// <summary>
+        /// Writes an XML file of the stand-in; what names the file in the error.
+        /// </summary>
+        internal static void WriteXml(string path, string what, Action<XmlWriter> write)
+        {
+            XmlWriterSettings settings = new XmlWriterSettings();
+            settings.Indent = true;
+            string local = EngineError.LocalPath(path);
+            try
+            {
+                using (XmlWriter writer = XmlWriter.Create(local, settings))
+                {
+                    write(writer);
+                }
+            }
+            catch (Exception e)
+            {
+                // A file begun is no file.
+                if (File.Exists(local))
+                {
+                    File.Delete(local);
+                }
+                if (e is System.Runtime.InteropServices.COMException)
+                {
+                    throw;
+                }
+                throw EngineError.Fail("Can't write " + what + " " + path + ": " + e.Message);
+            }
+        }
+
+        /// <summary>
+        /// A project of the layout studio in the batch folder: the layout file copied into
+        /// layoutFolder, the image files of the types' verified pages into imagesFolder/type, and
+        /// the project file that names them (see TrainingDefinitions.cs).
+        /// </summary>
+        internal void WriteProject(string projectFile, string rootName, string layoutFolder, string layoutPath, string imagesFolder, List<TrainingDefinition> types)
+        {
+            string layout = Path.Combine(layoutFolder, Path.GetFileName(EngineError.LocalPath(layoutPath)));
+            WriteXml(Path.Combine(folder, projectFile), "layout project", writer =>
+            {
+                foreach (string each in new string[] { layoutFolder, imagesFolder })
+                {
+                    if (Directory.Exists(Path.Combine(folder, each)))
+                    {
+                        Directory.Delete(Path.Combine(folder, each), true);
+                    }
+                }
+                Directory.CreateDirectory(Path.Combine(folder, layoutFolder));
+                File.Copy(EngineError.LocalPath(layoutPath), Path.Combine(folder, layout));
+                writer.WriteStartElement(rootName);
+                writer.WriteAttributeString("Layout", layout);
+                foreach (TrainingDefinition type in types)
+                {
+                    writer.WriteStartElement("Class");
+                    writer.WriteAttributeString("Name", type.Name);
+                    Directory.CreateDirectory(Path.Combine(folder, imagesFolder, type.Name));
+                    foreach (TrainingPage page in type.VerifiedPages(null))
+                    {
+                        string image = Path.Combine(imagesFolder, type.Name, Path.GetFileName(EngineError.LocalPath(page.SourceImageFileName)));
+                        File.Copy(EngineError.LocalPath(page.SourceImageFileName), Path.Combine(folder, image), true);
+                        writer.WriteStartElement("Image");
+                        writer.WriteAttributeString("File", image);
+                        writer.WriteAttributeString("Page", page.SourceImageFilePage.ToString());
+                        writer.WriteEndElement();
+                    }
+                    writer.WriteEndElement();
+                }
+                writer.WriteEndElement();
+            });
+        }
+
         private void save()
         {
             Directory.CreateDirectory(folder);
-            XmlWriterSettings settings = new XmlWriterSettings();
-            settings.Indent = true;
-            using (XmlWriter writer = XmlWriter.Create(Path.Combine(folder, FileName), settings))
+            WriteXml(Path.Combine(folder, FileName), "training batch", writer =>
             {
                 writer.WriteStartElement("TrainingBatch");
                 writer.WriteAttributeString("Language", language);
@@ -184,7 +261,7 @@ namespace FCEngine
                     writer.WriteEndElement();
                 }
                 writer.WriteEndElement();
-            }
+            });
         }
 
         public ITrainingPage PrepareNextPageNotSubmittedForTraining() { throw new NotImplementedException(); }
