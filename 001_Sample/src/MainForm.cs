@@ -620,6 +620,7 @@ namespace Sample
                         if (this.exportPath.Length>0)
                         {
                             this.exportAll(this.exportPath);
+                            MessageBox.Show("Successfully saved.");
                         }
                         else
                         {
@@ -2258,8 +2259,10 @@ namespace Sample
                         p.Y += DrawingTools.DrawNamedValue(gr, "Succeeded (%): ", ((double)stats.Succeeded / stats.Processed).ToString("0.0%"), statisticsPanel.Font, Brushes.LightYellow, p).Height;
                         p.Y += DrawingTools.DrawNamedValue(gr, "Total Processed: ", stats.Processed.ToString(), statisticsPanel.Font, Brushes.LightYellow, p).Height;
                     }
-                    // The picture is saved into the batch folder next to the exported files.
-                    bmp.Save(sourceImagesPathTextBox.Text + "\\" + BatchName + "\\" + "Statistics.bmp");
+                    // The picture is saved into the batch folder next to the exported files,
+                    // through a stream: Mono's image files take no backslash in their paths.
+                    using (FileStream file = File.Create(sourceImagesPathTextBox.Text + "\\" + BatchName + "\\" + "Statistics.bmp"))
+                        bmp.Save(file, ImageFormat.Bmp);
                 }
 
                 if (files.Count > 0)
