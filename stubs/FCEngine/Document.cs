@@ -629,14 +629,14 @@ namespace FCEngine
             foreach (Block block in (BlocksCollection)field.Blocks)
             {
                 writer.WriteAttributeString("Page", block.Page.Index.ToString());
-                writeRectangle(writer, block.Bounds);
+                WriteRectangle(writer, block.Bounds);
             }
             if (characters && field.Value != null && field.Value.AsText != null)
             {
                 foreach (Character character in ((FieldValue)field.Value).Characters)
                 {
                     writer.WriteStartElement("Character");
-                    writeRectangle(writer, character.Box);
+                    WriteRectangle(writer, character.Box);
                     writer.WriteAttributeString("Suspicious", character.IsSuspicious ? "true" : "false");
                     writer.WriteAttributeString("NeedsVerification", character.NeedsVerification ? "true" : "false");
                     writer.WriteEndElement();
@@ -659,7 +659,7 @@ namespace FCEngine
             writer.WriteEndElement();
         }
 
-        private static void writeRectangle(XmlWriter writer, Rectangle rect)
+        internal static void WriteRectangle(XmlWriter writer, Rectangle rect)
         {
             writer.WriteAttributeString("Left", rect.Left.ToString());
             writer.WriteAttributeString("Top", rect.Top.ToString());
@@ -667,7 +667,7 @@ namespace FCEngine
             writer.WriteAttributeString("Bottom", rect.Bottom.ToString());
         }
 
-        private static Rectangle readRectangle(XmlElement element)
+        internal static Rectangle ReadRectangle(XmlElement element)
         {
             return Rectangle.FromLTRB(FCEngine.DocumentDefinition.ReadNumber(element, "Left"), FCEngine.DocumentDefinition.ReadNumber(element, "Top"),
                 FCEngine.DocumentDefinition.ReadNumber(element, "Right"), FCEngine.DocumentDefinition.ReadNumber(element, "Bottom"));
@@ -727,7 +727,7 @@ namespace FCEngine
 
         private Field readField(XmlElement element, FieldDefinitionData definition)
         {
-            Rectangle rect = element.HasAttribute("Page") ? readRectangle(element) : Rectangle.Empty;
+            Rectangle rect = element.HasAttribute("Page") ? ReadRectangle(element) : Rectangle.Empty;
             if (definition.Repeat > 0)
             {
                 List<IField> instances = new List<IField>();
@@ -778,7 +778,7 @@ namespace FCEngine
                     characters.Add(new Character
                     {
                         Char = text[i],
-                        Box = characterElement == null ? Rectangle.Empty : readRectangle(characterElement),
+                        Box = characterElement == null ? Rectangle.Empty : ReadRectangle(characterElement),
                         IsSuspicious = characterElement != null && characterElement.GetAttribute("Suspicious") == "true",
                         NeedsVerification = characterElement != null && characterElement.GetAttribute("NeedsVerification") == "true"
                     });
@@ -788,7 +788,7 @@ namespace FCEngine
             List<IBlock> blocks = new List<IBlock>();
             if (element.HasAttribute("Page"))
             {
-                blocks.Add(new Block(pages[int.Parse(element.GetAttribute("Page"))], readRectangle(element), blockType(definition), new IBlock[0]));
+                blocks.Add(new Block(pages[int.Parse(element.GetAttribute("Page"))], ReadRectangle(element), blockType(definition), new IBlock[0]));
             }
             return new Field(definition, this, value, new IField[0], null, blocks);
         }
