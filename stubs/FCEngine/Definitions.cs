@@ -82,7 +82,7 @@ namespace FCEngine
             {
                 definition.Sections.Add(FieldDefinitionData.Read(section, definition, null, ref lastId));
             }
-            definition.Invoices = new InvoiceSettings(definition, root, path);
+            definition.Invoices = new InvoiceSettings(definition, root);
             List<IFieldDefinition> fields = new List<IFieldDefinition>();
             definition.Sections.ForEach(section => fields.AddRange(section.Children));
             definition.Section = new SectionDefinition(definition.Name, new FieldDefinitions(fields));

@@ -28,7 +28,7 @@ namespace FCEngine
 {
     public class InvoiceSettings : IInvoiceSettings
     {
-        private readonly string path;
+        private readonly XmlElement root;
         private readonly DocumentDefinition definition;
         private readonly Records vendors;
         private readonly Records businessUnits;
@@ -40,10 +40,10 @@ namespace FCEngine
         /// </summary>
         internal IProject Project;
 
-        internal InvoiceSettings(DocumentDefinition definition, XmlElement root, string path)
+        internal InvoiceSettings(DocumentDefinition definition, XmlElement root)
         {
             this.definition = definition;
-            this.path = path;
+            this.root = root;
             vendors = new Records((XmlElement)root.SelectSingleNode("VendorRecords"));
             businessUnits = new Records((XmlElement)root.SelectSingleNode("BusinessUnitRecords"));
             foreach (XmlElement vendor in root.SelectNodes("TrainedVendor"))
@@ -229,11 +229,11 @@ namespace FCEngine
         /// </summary>
         internal void Save()
         {
-            XmlDocument xml = new XmlDocument();
-            xml.Load(EngineError.LocalPath(path));
-            foreach (XmlNode old in xml.DocumentElement.SelectNodes("TrainedVendor"))
+            XmlDocument xml = root.OwnerDocument;
+            XmlNode old;
+            while ((old = root.SelectSingleNode("TrainedVendor")) != null)
             {
-                xml.DocumentElement.RemoveChild(old);
+                root.RemoveChild(old);
             }
             foreach (KeyValuePair<string, Dictionary<string, Rectangle>> vendor in trained)
             {
@@ -249,15 +249,15 @@ namespace FCEngine
                     field.SetAttribute("Bottom", place.Value.Bottom.ToString());
                     element.AppendChild(field);
                 }
-                xml.DocumentElement.AppendChild(element);
+                root.AppendChild(element);
             }
             try
             {
-                xml.Save(EngineError.LocalPath(path));
+                xml.Save(new Uri(xml.BaseURI).LocalPath);
             }
             catch (Exception e)
             {
-                throw EngineError.Fail("Can't save the training of " + definition.Name + " into " + path + ": " + e.Message);
+                throw EngineError.Fail("Can't save the training of " + definition.Name + " into its file " + xml.BaseURI + ": " + e.Message);
             }
         }
 
