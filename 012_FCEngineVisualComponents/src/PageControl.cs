@@ -449,8 +449,8 @@ namespace FCEngine.VisualComponents
                 cursorThumbSize.Width = (int)(cursorThumbSize.Width * (((float)this.ThumbnailImage.Width) / (float)this.ThumbnailImage.Height));
             }
 
-            Icon icon = Icon.FromHandle(Cursor.Current.Handle);
-            Rectangle cursorRect = new Rectangle(mousePoint, new Size(icon.Width, icon.Height));
+            // The pointer is drawn by CursorProvider: under X11 a cursor handle can't be made an icon.
+            Rectangle cursorRect = new Rectangle(mousePoint, SystemInformation.CursorSize);
             Rectangle controlRect = this._pictureFlowLayoutPanel.ClientRectangle;
             // The bitmap must cover both the thumbnail and the cursor icon placed at the mouse
             // point, so the union of the two rectangles sets its size.
@@ -469,7 +469,7 @@ namespace FCEngine.VisualComponents
                     }
                 }
 
-                resultCursor = CursorProvider.CreateCursor(effect, controlRect, icon, cursorBitmap, mousePoint.X, mousePoint.Y);
+                resultCursor = CursorProvider.CreateCursor(effect, controlRect, cursorBitmap, mousePoint.X, mousePoint.Y);
             }
 
             return resultCursor;
@@ -671,7 +671,7 @@ namespace FCEngine.VisualComponents
             this._pageError.Dock = System.Windows.Forms.DockStyle.Bottom;
             this._pageError.Location = new System.Drawing.Point(1, 185);
             this._pageError.Name = "_pageError";
-            this._pageError.Padding = new System.Windows.Forms.Padding(1);
+            this._pageError.Padding = new System.Windows.Forms.Padding(0);
             this._pageError.Size = new System.Drawing.Size(214, 15);
             this._pageError.TabIndex = 0;
             this._pageError.Text = "pageError";
@@ -685,7 +685,7 @@ namespace FCEngine.VisualComponents
             this._pageTypeName.Dock = System.Windows.Forms.DockStyle.Bottom;
             this._pageTypeName.Location = new System.Drawing.Point(1, 170);
             this._pageTypeName.Name = "_pageTypeName";
-            this._pageTypeName.Padding = new System.Windows.Forms.Padding(1);
+            this._pageTypeName.Padding = new System.Windows.Forms.Padding(0);
             this._pageTypeName.Size = new System.Drawing.Size(214, 15);
             this._pageTypeName.TabIndex = 1;
             this._pageTypeName.Text = "pageTypeName";
