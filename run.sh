@@ -10,9 +10,10 @@ case "${1:-}" in
   001) project=001_Sample/AutoLearningDemo.csproj; exe=AutoLearningDemo.exe ;;
   002) project=002_DataCaptureWebService/DataCaptureWebService.csproj ;;
   003) project=003_Hello/Hello.csproj; exe=Hello.exe ;;
+  005) project=005_Sample/VisualComponentsSample.csproj; exe=VisualComponentsSample.exe ;;
   006) project=006_Sample/MultiCoreProcessing.csproj; exe=MultiCoreProcessing.exe ;;
   009) project=009_Sample/ProjectViewer.csproj; exe=ProjectViewer.exe ;;
-  *) echo "usage: $0 NNN, NNN one of: 001 002 003 006 009" >&2; exit 2 ;;
+  *) echo "usage: $0 NNN, NNN one of: 001 002 003 005 006 009" >&2; exit 2 ;;
 esac
 dotnet build "$project" -nologo -v q -clp:ErrorsOnly
 out="$root/$(dirname "$project")/bin/Debug/net48"

@@ -174,6 +174,7 @@ namespace FCEngine
         REM_Recognition,
         REM_Automatic,
         REM_Verification,
+        ModeDefault = RM_ReRecognizeMinimal,
     }
 
     public enum RecordFieldTypeEnum

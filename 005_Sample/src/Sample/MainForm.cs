@@ -459,6 +459,7 @@ namespace Sample
       private void batchView_DocumentsCollectionChanged(object sender, EventArgs e)
       {
          turnStatusBarToBatchView();
+         updateCommandsState();
       }
 
       private void batchView_DocumentDoubleClick(object sender, DocumentDoubleClickEventArgs e)
