@@ -93,36 +93,29 @@ namespace Tests
         }
 
         /// <summary>
-        /// The sample invoices read cleanly: the first characters of the first invoice number are
-        /// marked as recognition marks those of a word read with low confidence. Each screen of the
-        /// group verification and each field of the context verification is confirmed as shown.
+        /// The Total of Invoices_2 is smeared: recognition marks its characters for verification.
+        /// Each screen of the group verification and each field of the context verification is
+        /// confirmed as shown.
         /// </summary>
         [Fact]
-        public void VerifyingTheBatchConfirmsItsSuspiciousCharactersAndCompletes()
+        public void VerifyingTheSampleBatchConfirmsItsSuspiciousCharactersAndCompletes()
         {
-            bool needsVerification = true;
-            string invoiceNumber = null;
+            bool neededVerification = false, needsVerification = true;
+            string total = null;
 
             List<string> messages = withWindow((window, batchView) =>
             {
-                IEngine engine = Ui.Get<IEngine>(window, "_engine");
-                Func<IField> field = () => batchView.Batch.Documents[0].Sections[0].Children.FindByName("InvoiceNumber");
-                ICharParams charParams = engine.CreateCharParams();
-                for (int i = 0; i < 3; i++)
-                {
-                    field().Value.AsText.GetCharParams(i, charParams);
-                    charParams.IsSuspicious = true;
-                    charParams.NeedsVerification = true;
-                    field().Value.AsText.SetCharParams(i, 1, charParams, 1);
-                }
+                Func<IField> field = () => batchView.Batch.Documents[1].Sections[0].Children.FindByName("Total");
+                neededVerification = field().Value.NeedsVerification;
                 confirmingVerification(() => Ui.Get<ToolStripMenuItem>(window, "verifyMenuToolStripMenuItem").PerformClick());
                 needsVerification = field().Value.NeedsVerification;
-                invoiceNumber = field().Value.AsString;
+                total = field().Value.AsString;
             });
 
+            Assert.True(neededVerification);
             Assert.Equal(new[] { "Verification completed." }, messages);
             Assert.False(needsVerification);
-            Assert.Equal("INV-10231", invoiceNumber);
+            Assert.Equal("1,280.00", total);
         }
 
         /// <summary>
