@@ -46,8 +46,8 @@ namespace Tests
         }
 
         /// <summary>
-        /// The sample invoices read cleanly: the first characters of the first invoice number are
-        /// marked as recognition marks those of a word read with low confidence.
+        /// The first invoice reads cleanly: the first characters of its number are marked as
+        /// recognition marks those of a word read with low confidence.
         /// </summary>
         private static void markSuspicious(IEngine engine, IField field, int count)
         {
@@ -62,11 +62,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// Starts verifying the batch in a VerificationView on a form; the group verification comes
-        /// first and is postponed group by group, so the characters come to the context
-        /// verification.
+        /// Starts verifying the batch, or only its first document, in a VerificationView on a form;
+        /// the group verification comes first and is postponed group by group, so the characters
+        /// come to the context verification.
         /// </summary>
-        private static void verify(IEngine engine, IBatch batch, Action<VerificationView, Control> action, List<VerificationCompletedEventArgs> completed)
+        private static void verify(IEngine engine, IBatch batch, bool firstDocumentOnly, Action<VerificationView, Control> action, List<VerificationCompletedEventArgs> completed)
         {
             using (Form form = new Form())
             {
@@ -76,7 +76,13 @@ namespace Tests
                 view.Engine = engine;
                 view.VerificationCompleted += (sender, e) => completed.Add(e);
                 form.Show();
-                view.StartVerification(batch, null);
+                IIntsCollection ids = null;
+                if (firstDocumentOnly)
+                {
+                    ids = engine.CreateIntsCollection();
+                    ids.Add(batch.Documents[0].ID);
+                }
+                view.StartVerification(batch, ids);
                 Control groupControl = Ui.Get<Control>(view, "_groupVerificationControl");
                 for (int i = 0; i < 20 && groupControl.Visible; i++)
                 {
@@ -110,8 +116,7 @@ namespace Tests
                 {
                     Func<IBatch> reopen;
                     IBatch batch = recognizedSampleBatch(loader.Engine, samples, out reopen);
-                    markSuspicious(loader.Engine, invoiceNumber(batch), 4);
-                    verify(loader.Engine, batch, (view, contextControl) =>
+                    verify(loader.Engine, batch, false, (view, contextControl) =>
                     {
                         List<object> symbols = blockViewers(contextControl).Select(symbolOf).ToList();
                         shown = new string(symbols.Select(symbol => Ui.Get<char>(symbol, "Value")).ToArray());
@@ -121,9 +126,10 @@ namespace Tests
                 }
             });
 
-            Assert.Equal("INV-10231\0", shown);
-            Assert.Equal("^^^^......", suspicious);
-            Assert.Equal("InvoiceNumber", fieldName);
+            // The second invoice's total is printed smeared.
+            Assert.Equal("1,280.00\0", shown);
+            Assert.Equal("^^^^^^^^.", suspicious);
+            Assert.Equal("Total", fieldName);
         }
 
         [Fact]
@@ -142,7 +148,7 @@ namespace Tests
                     IBatch batch = recognizedSampleBatch(loader.Engine, samples, out reopen);
                     IField field = invoiceNumber(batch);
                     markSuspicious(loader.Engine, field, 1);
-                    verify(loader.Engine, batch, (view, contextControl) =>
+                    verify(loader.Engine, batch, true, (view, contextControl) =>
                     {
                         Ui.Call(blockViewers(contextControl).First(), "OnKeyPress", new KeyPressEventArgs('J'));
                         Ui.Get<ToolStrip>(contextControl, "ToolStrip").Items["_confirmFieldToolStripButton"].PerformClick();
@@ -160,7 +166,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ABatchWithNothingSuspiciousReportsNothingToVerify()
+        public void DocumentsWithNothingSuspiciousReportNothingToVerify()
         {
             string samples = SamplesEnvironment.FreshSamples();
             bool verifying = true;
@@ -171,7 +177,7 @@ namespace Tests
                 {
                     Func<IBatch> reopen;
                     IBatch batch = recognizedSampleBatch(loader.Engine, samples, out reopen);
-                    verify(loader.Engine, batch, (view, contextControl) => verifying = view.IsVerifying, completed);
+                    verify(loader.Engine, batch, true, (view, contextControl) => verifying = view.IsVerifying, completed);
                 }
             });
 
