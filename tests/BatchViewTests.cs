@@ -23,19 +23,9 @@ namespace Tests
             Ui.Run(() =>
             {
                 EngineLoader loader = new EngineLoader();
-                IProject project = loader.Engine.OpenProject(Path.Combine(samples, "SampleProject", "Invoices_eng.fcproj"));
+                IBatch batch = SamplesEnvironment.InvoiceBatch(loader.Engine, samples, recognized, 1, 2, 3);
                 try
                 {
-                    IBatch batch = project.Batches.AddNew(string.Empty);
-                    batch.Open();
-                    for (int i = 1; i <= 3; i++)
-                    {
-                        batch.AddImage(Path.Combine(samples, "SampleImages", "Invoices_" + i + ".tif"));
-                    }
-                    if (recognized)
-                    {
-                        batch.Recognize(null, RecognitionModeEnum.REM_Recognition, null);
-                    }
                     using (Form form = new Form())
                     {
                         BatchView view = new BatchView();
@@ -52,7 +42,7 @@ namespace Tests
                 }
                 finally
                 {
-                    project.Close();
+                    batch.Project.Close();
                     loader.Dispose();
                 }
             });

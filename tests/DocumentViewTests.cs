@@ -243,10 +243,7 @@ namespace Tests
                 EngineLoader loader = new EngineLoader();
                 try
                 {
-                    IBatch batch = loader.Engine.OpenProject(samples + @"\SampleProject\Invoices_eng.fcproj").Batches.AddNew("TestBatch");
-                    batch.Open();
-                    batch.AddImage(samples + @"\SampleImages\Invoices_" + invoice + ".tif");
-                    batch.Recognize(null, RecognitionModeEnum.REM_Recognition, null);
+                    IBatch batch = SamplesEnvironment.InvoiceBatch(loader.Engine, samples, true, invoice);
                     IDocument document = batch.Documents[0];
                     document.Open(forWriting);
                     using (Form form = new Form())

@@ -26,10 +26,7 @@ namespace Tests
             {
                 using (EngineLoader loader = new EngineLoader())
                 {
-                    IBatch batch = loader.Engine.OpenProject(Path.Combine(samples, "SampleProject/Invoices_eng.fcproj")).Batches.AddNew("ImageView");
-                    batch.Open();
-                    batch.AddImage(Path.Combine(samples, "SampleImages/Invoices_1.tif"));
-                    batch.Recognize(null, RecognitionModeEnum.REM_Recognition, null);
+                    IBatch batch = SamplesEnvironment.InvoiceBatch(loader.Engine, samples, true, 1);
                     IDocument document = batch.Documents[0];
                     document.Open(true);
                     using (Form form = new Form { StartPosition = FormStartPosition.Manual, Location = Point.Empty, Size = new Size(900, 800) })

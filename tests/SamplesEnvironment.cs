@@ -63,6 +63,21 @@ namespace Tests
             return samples;
         }
 
+        /// <summary>
+        /// A new batch of the given sample invoices (Invoices_N.tif) in the sample project of the
+        /// samples folder, open, and recognized when asked.
+        /// </summary>
+        public static FCEngine.IBatch InvoiceBatch(FCEngine.IEngine engine, string samples, bool recognize, params int[] invoices)
+        {
+            FCEngine.IBatch batch = engine.OpenProject(Path.Combine(samples, "SampleProject", "Invoices_eng.fcproj")).Batches.AddNew("");
+            batch.Open();
+            foreach (int invoice in invoices)
+                batch.AddImage(Path.Combine(samples, "SampleImages", "Invoices_" + invoice + ".tif"));
+            if (recognize)
+                batch.Recognize(null, FCEngine.RecognitionModeEnum.REM_Recognition, null);
+            return batch;
+        }
+
         private static void copy(string from, string to)
         {
             Directory.CreateDirectory(to);

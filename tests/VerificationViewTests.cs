@@ -23,17 +23,10 @@ namespace Tests
         /// </summary>
         private static IBatch recognizedSampleBatch(IEngine engine, string samples, out Func<IBatch> reopen)
         {
-            string project = Path.Combine(samples, "SampleProject", "Invoices_eng.fcproj");
-            IBatch batch = engine.OpenProject(project).Batches.AddNew("Verification");
-            batch.Open();
-            for (int i = 1; i <= 3; i++)
-            {
-                batch.AddImage(Path.Combine(samples, "SampleImages", "Invoices_" + i + ".tif"));
-            }
-            batch.Recognize(null, RecognitionModeEnum.REM_Recognition, null);
+            IBatch batch = SamplesEnvironment.InvoiceBatch(engine, samples, true, 1, 2, 3);
             reopen = () =>
             {
-                IBatch saved = engine.OpenProject(project).Batches[0];
+                IBatch saved = engine.OpenProject(batch.Project.Path).Batches[0];
                 saved.Open();
                 return saved;
             };
