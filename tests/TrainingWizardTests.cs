@@ -196,7 +196,7 @@ namespace Tests
         public void ATutorialSessionTrainsATypeAndPlacesItsFieldsOnTheNextImage()
         {
             List<string> fields = null, references = null, verified = null;
-            string firstImage = null, nextImage = null;
+            string firstImage = null, nextImage = null, added = null;
             int blocks = 0;
             List<string> messages;
 
@@ -215,6 +215,12 @@ namespace Tests
                 nextImage = Ui.Get<Label>(form, "statisticsLabel").Text;
                 verified = rows(form, "fieldsTableLayoutPanel2");
                 blocks = Ui.Get<FCEngine.ITrainingPage>(form, "currentPage").Blocks.Count;
+                // Modify adds a field after the references; a click on its row selects it.
+                Ui.Call(form, "modifyNameLanguageAndFields_Click", null, EventArgs.Empty);
+                next(form);
+                draw(form, Rectangle.FromLTRB(70, 600, 460, 640));
+                Ui.Call(form, "cell_MouseDown", Ui.Get<TableLayoutPanel>(form, "fieldsTableLayoutPanel").GetControlFromPosition(1, 3), new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+                added = Ui.Get<FCEngine.ITrainingField>(form, "currentField").Name;
             }, out messages);
 
             Assert.Empty(messages);
@@ -228,6 +234,7 @@ namespace Tests
             Assert.Equal("ISBN = 978-1-4095-3439-6", verified[0]);
             Assert.Matches("^Field1 = (Anna Fischer|Peter Olsen|Maria Rossi)$", verified[1]);
             Assert.NotEqual(fields[1], verified[1]);
+            Assert.Equal("Field2", added);
         }
 
         [Fact]

@@ -3341,12 +3341,12 @@ namespace Sample
 				}
 				else
 				{
-					// Elsewhere static-text fields have no row, so the k-th non-static field
-					// matches row k + 1.
+					// Elsewhere only data fields have rows (see updateFieldList), so the k-th
+					// data field matches row k + 1.
 					int k = 0;
 					for (int j = 0; j < currentDefinition.Fields.Count; j++)
 					{
-						if (currentDefinition.Fields[j].Type == TrainingFieldTypeEnum.TFE_STATIC_TEXT)
+						if (currentDefinition.Fields[j].Type != TrainingFieldTypeEnum.TFT_Field)
 							continue;
 						if (k == rowIndex - 1)
 						{
