@@ -258,7 +258,15 @@ namespace FCEngine
                             if (processor != null)
                             {
                                 // Clears state left over from the previous request.
-                                processor.ResetProcessing();
+                                try
+                                {
+                                    processor.ResetProcessing();
+                                }
+                                catch (Exception)
+                                {
+                                    processorsCache[i].Release();
+                                    throw;
+                                }
                                 engine = processorsCache[i].GetEngine();
                                 return processor;
                             }
