@@ -174,7 +174,7 @@ namespace Sample
       /// <summary>
       /// Closes, in order, the document view, every locked document, every batch and then the
       /// project. Documents are closed without saving, so callers must confirm changes first.
-      /// _project is not set to null here.
+      /// _project is set to null once the project is closed.
       /// </summary>
       private void closeAll()
       {
@@ -208,6 +208,7 @@ namespace Sample
 
             }
             _project.Close();
+            _project = null;
          }
       }
 
