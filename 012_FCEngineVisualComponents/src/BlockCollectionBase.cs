@@ -113,7 +113,15 @@ namespace FCEngine.VisualComponents
 
         private void blockSymbolValueChanged(object sender, EventArgs e)
         {
-            VerificationBlock block = sender as VerificationBlock;
+            VerificationBlock block = null;
+            for (int i = 0; i < Count; i++)
+            {
+                if (ReferenceEquals(this[i].Symbol, sender))
+                {
+                    block = this[i];
+                    break;
+                }
+            }
             BlockEventArgs blockEventArgs = new BlockEventArgs(block);
 
             if (BlockSymbolChanged != null)
