@@ -103,10 +103,12 @@ namespace FCEngine.VisualComponents
             Rectangle previousRegion = getPreviousRegionOf(region);
             Rectangle nextRegion = getNextRegionOf(region);
 
-            // With no neighbour on either side, maxX stays at 0 minus the minimum width.
+            // With no neighbour on either side, the part's own right edge is the limit.
             int maxX = 0;
 
-            if (previousRegion.IsEmpty)
+            if (previousRegion.IsEmpty && nextRegion.IsEmpty)
+                maxX = region.BlockOffsetScaledBounds.Right;
+            else if (previousRegion.IsEmpty)
                 maxX = nextRegion.Right;
             else if (nextRegion.IsEmpty)
                 maxX = previousRegion.Right;
