@@ -241,9 +241,9 @@ namespace FCEngine.VisualComponents
 						CurrentBlock = resultingViewer.Block;
 						resultingViewer.Refresh();
 					}
-					// Every block except the resulting one is deleted, even when the resulting
-					// block is in the list.
-					foreach (VerificationBlock block in blocks)
+					// Every merged block except the resulting one is deleted, even when the
+					// resulting block is in the list.
+					foreach (VerificationBlock block in mergingBlocks)
 					{
 						if (block != resultingBlock)
 						{
