@@ -629,7 +629,13 @@ namespace FCEngine.VisualComponents
 
                 // ContextImage is treated as an HBITMAP handle and converted into a GDI+ bitmap
                 // for display.
-                _imageControl.Image = new Bitmap(Image.FromHbitmap((IntPtr) ctxVerificationDescriptor.VerificationObject.ContextImage));
+                Image previousImage = _imageControl.Image;
+                using (Image hbitmapImage = Image.FromHbitmap((IntPtr) ctxVerificationDescriptor.VerificationObject.ContextImage))
+                {
+                    _imageControl.Image = new Bitmap(hbitmapImage);
+                }
+                if (previousImage != null)
+                    previousImage.Dispose();
                 _imageControl.Blocks = _navigator.CurrentVerificationDescriptor.Blocks;
 
                 _fieldViewer.VerificationDescriptor = ctxVerificationDescriptor;
