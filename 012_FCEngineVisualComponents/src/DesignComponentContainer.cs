@@ -90,8 +90,8 @@ namespace FCEngine.VisualComponents
         public IEnumerable<IBlockRegion> GetBlockRegions(IBlock block)
         {
             // The block must already have at least one region added. The indexer throws
-            // KeyNotFoundException for an unknown block, and after Remove drops a region, its
-            // whole block entry is gone. Use Contains first when in doubt.
+            // KeyNotFoundException for an unknown block, and after Remove drops a block's last
+            // region, its block entry is gone. Use Contains first when in doubt.
             return _blockRegions[block];
         }
 
@@ -306,9 +306,15 @@ namespace FCEngine.VisualComponents
                 IBlockRegion blockRegion = component as IBlockRegion;
                 if (blockRegion != null)
                 {
-                    // The whole list for the block is dropped, not just this region. Any sibling
-                    // regions of the same block lose their grouping as well.
-                    _blockRegions.Remove(blockRegion.EngineBlock);
+                    // Only this region is dropped from its block's list. The block entry goes
+                    // once its last region is removed.
+                    List<IBlockRegion> regions;
+                    if (_blockRegions.TryGetValue(blockRegion.EngineBlock, out regions))
+                    {
+                        regions.Remove(blockRegion);
+                        if (regions.Count == 0)
+                            _blockRegions.Remove(blockRegion.EngineBlock);
+                    }
                 }
                 
                 //remove the component from _components
