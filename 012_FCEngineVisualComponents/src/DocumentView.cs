@@ -166,7 +166,7 @@ namespace FCEngine.VisualComponents
 			// document.
 			set
 			{
-				_document = value;
+				_document = null;
 				_imageView.Close();
 				_formView.Close();
 				_page = null;
@@ -176,14 +176,19 @@ namespace FCEngine.VisualComponents
 					_undoRedoSupport = null;
 				}
 
+				indicateEmptyState(true);
+				if (value != null)
+				{
+					// A document needs an engine and a write lock. A refused document is not
+					// kept, and undo support is enabled only after both checks pass.
+					assertEngineNotNull();
+					assertDocumentOpenedWrite(value);
+				}
+				_document = value;
 				indicateEmptyState(_document == null);
 
 				if (_document != null)
 				{
-					// A document needs an engine and a write lock. Undo support is enabled only
-					// after both checks pass.
-					assertEngineNotNull();
-					assertDocumentOpenedWrite(_document);
 					_undoRedoSupport = (IUndoable)_document;
 					_undoRedoSupport.EnableUndoRedo(true);
 					_formView.UndoRedoStack = _undoRedoSupport;
