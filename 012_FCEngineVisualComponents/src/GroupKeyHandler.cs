@@ -95,7 +95,7 @@ namespace FCEngine.VisualComponents
                     return false;
             }
 
-            return false;
+            return true;
         }
     }
 }
