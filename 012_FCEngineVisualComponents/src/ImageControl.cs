@@ -330,7 +330,7 @@ namespace FCEngine.VisualComponents {
             // The Bitmap(width, height) constructor creates a Format32bppArgb bitmap.
             Bitmap bitmap32bbpArgb = new Bitmap(image.Width, image.Height);
             using (Graphics graphics = Graphics.FromImage(bitmap32bbpArgb)) {
-                graphics.DrawImage(image, PointF.Empty);
+                graphics.DrawImage(image, new Rectangle(0, 0, image.Width, image.Height));
             }
             return bitmap32bbpArgb;
         }
