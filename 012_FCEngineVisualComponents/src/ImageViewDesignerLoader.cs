@@ -12,10 +12,10 @@ namespace FCEngine.VisualComponents
 	internal class ImageViewDesignerLoader : DesignerLoader
 	{
 		/// <summary>
-		/// Index is formatted with "n3" under the current culture, so region 2 becomes "block2.000"
-		/// with '.' as the decimal separator.
+		/// Index is formatted as a plain integer with no separators, so region 2 becomes "block2"
+		/// under any culture.
 		/// </summary>
-		private const string BLOCK_NAME_TEMPLATE = "block{0:n3}";
+		private const string BLOCK_NAME_TEMPLATE = "block{0}";
 
 		private IEnumerable<IBlockRegion> _blocks;
 		private IComponent _rootComponent;
