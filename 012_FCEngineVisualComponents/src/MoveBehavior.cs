@@ -165,6 +165,8 @@ namespace FCEngine.VisualComponents
                 }
             }
 
+            if (!draggableComponents.Contains(dd)) return;
+
             // Example: a press at (120, 80) on a primary block at (100, 60) gives an offset of
             // (20, 20).
             _intialOffsetPoint = new Point(
