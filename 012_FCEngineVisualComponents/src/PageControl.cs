@@ -550,16 +550,22 @@ namespace FCEngine.VisualComponents
                 {
                     try
                     {
-                        this._pageMoveCursor = getCursor(DragDropEffects.Move, this._dragStartPoint);
-                        this._pageCopyCursor = getCursor(DragDropEffects.Copy, this._dragStartPoint);
-                        this._pageNoDropCursor = getCursor(DragDropEffects.None, this._dragStartPoint);
+                        this._pageMoveCursor = null;
+                        this._pageCopyCursor = null;
+                        this._pageNoDropCursor = null;
+                        if (this.ThumbnailImage != null)
+                        {
+                            this._pageMoveCursor = getCursor(DragDropEffects.Move, this._dragStartPoint);
+                            this._pageCopyCursor = getCursor(DragDropEffects.Copy, this._dragStartPoint);
+                            this._pageNoDropCursor = getCursor(DragDropEffects.None, this._dragStartPoint);
+                        }
                     }
                     finally
                     {
                         // Runs even if building a cursor fails, so the drag still starts with
                         // whatever cursors were created. DoDragDrop blocks until the drop ends,
                         // after which the cursors are disposed.
-                        Cursor.Current = _pageMoveCursor;
+                        Cursor.Current = _pageMoveCursor ?? Cursor.Current;
                         this._pictureFlowLayoutPanel.DoDragDrop(this.ParentDocumentControl.ControlsManager.GetDragItemsFromSelection(), DragDropEffects.Move);
                         if (this._pageMoveCursor != null)
                         {
@@ -596,7 +602,7 @@ namespace FCEngine.VisualComponents
             {
                 Cursor.Current = this._pageNoDropCursor;
             }
-            e.UseDefaultCursors = false;
+            e.UseDefaultCursors = this._pageMoveCursor == null;
         }
 
         private void picturePanel_MouseUp(object sender, MouseEventArgs e)
