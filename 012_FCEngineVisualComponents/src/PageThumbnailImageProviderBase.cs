@@ -104,9 +104,19 @@ namespace FCEngine.VisualComponents
             if (!_currentThumbnailDictionary.TryGetValue(page, out result) && createThumbnailIfMissing)
             { // thumbnail image not found
                 Image pagePreview = getPagePreviewImage(page);
-                // A null preview from a document without any image would fail here.
-                result = CreateThumbnailFromImage(_thumbnailSizes[_thumbnailSizes.Length - 1], pagePreview);
+                // A null preview from a document without any image is cached as null.
+                if (pagePreview != null)
+                {
+                    using (pagePreview)
+                    {
+                        result = CreateThumbnailFromImage(_thumbnailSizes[_thumbnailSizes.Length - 1], pagePreview);
+                    }
+                }
                 _currentThumbnailDictionary.Add(page, result);
+                if (result == null)
+                {
+                    result = GetDefaultThumbnailImage();
+                }
             }
             else if (result == null)
             {
