@@ -53,8 +53,10 @@ namespace FCEngine.VisualComponents
 
             using (Graphics croppedImageGraphics = System.Drawing.Graphics.FromImage(croppedImage))
             {
-                Image pageImage = GetImageFromPage(page);
-                croppedImageGraphics.DrawImage(pageImage, new Rectangle(0, 0, rect.Width, rect.Height), rect, GraphicsUnit.Pixel);
+                using (Image pageImage = GetImageFromPage(page))
+                {
+                    croppedImageGraphics.DrawImage(pageImage, new Rectangle(0, 0, rect.Width, rect.Height), rect, GraphicsUnit.Pixel);
+                }
             }
 
             return croppedImage;
