@@ -168,8 +168,8 @@ namespace FCEngine.VisualComponents
         {
             this.Focus();
 
-            // OnSelected is raised only if the picture box reports focus after the focus request.
-            if (_pictureBoxFieldValue.Focused)
+            // OnSelected is raised only if the presenter reports focus after the focus request.
+            if (this.ContainsFocus)
             {
                 OnSelected(e);
             }
