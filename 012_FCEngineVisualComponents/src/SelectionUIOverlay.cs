@@ -613,7 +613,7 @@ namespace FCEngine.VisualComponents
                     foreach (IComponent component in previousSelection)
                     {
                         var blockRegion = component as IBlockRegion;
-                        if (blockRegion != null)
+                        if (blockRegion != null && this._blockGlyphs.ContainsKey(blockRegion))
                         {
                             updateBlockGlyphs(blockRegion, GlyphSelectionType.NotSelected);
                         }
