@@ -444,7 +444,7 @@ namespace FCEngine.VisualComponents
             // No selection means Backspace or Delete removed one character.
             if (this._selectionLength == 0)
             {
-                this._selectionLength = 1;
+                this._selectionLength = this._textToVerify.Length - textAfterEdit.Length;
             }
 
             // The caret moved back past the old start, so Backspace was pressed. For example,
@@ -538,6 +538,8 @@ namespace FCEngine.VisualComponents
                 // selection end captured at the key press.
                 this._stackToUndo.Push(TextFieldHelper.CreateNewCopyFrom(this._textToVerify, this.Engine));
                 this._undoPositions.Push(this._undoPosition);
+                this._stackToRedo.Clear();
+                this._redoPositions.Clear();
 
                 // Read before the redraw, which clears and refills the box and moves the caret.
                 Int32 selectionStart = this._themedRichTextBox.SelectionStart;
@@ -549,6 +551,7 @@ namespace FCEngine.VisualComponents
                 this._presenterState = PresenterState.Updating;
                 this.drawSuspiciousChars();
                 this._themedRichTextBox.SelectionStart = selectionStart;
+                this._presenterState = PresenterState.Editing;
 
                 // The box's built-in undo buffer would hold the redraw steps. Undo goes through
                 // the presenter's stacks instead.
