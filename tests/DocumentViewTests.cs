@@ -61,16 +61,52 @@ namespace Tests
         {
             Exception refused = null;
             int presenterCount = -1;
+            IDocument kept = null;
 
             withDocumentView(1, false, (view, document) =>
             {
                 refused = Record.Exception(() => view.Document = document);
                 presenterCount = presenters(view).Count;
+                kept = view.Document;
             });
 
             Assert.IsType<ArgumentException>(refused);
             Assert.Equal("The document is not opened for writing.", refused.Message);
             Assert.Equal(0, presenterCount);
+            Assert.Null(kept);
+        }
+
+        [Fact]
+        public void AnEditAfterAnUndoDropsTheRedoAndAWordDeletedAtOnceStaysDeleted()
+        {
+            string afterRedo = null, afterWordDeleted = null, saved = null;
+
+            withDocumentView(1, true, (view, document) =>
+            {
+                view.Document = document;
+                Control invoiceNumber = presenterOf(view, "InvoiceNumber");
+                RichTextBox box = Ui.Get<RichTextBox>(invoiceNumber, "ContentControl");
+                box.Focus();
+                type(box, box.Text.Length, "7");
+                view.Undo();
+                type(box, box.Text.Length, "8");
+                view.Redo();
+                afterRedo = box.Text;
+
+                // Ctrl+Backspace at the end: the box removes the whole word after "INV-".
+                box.SelectionStart = box.Text.Length;
+                Ui.Call(box, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Control | Keys.Back));
+                box.Select(4, box.Text.Length - 4);
+                box.SelectedText = "";
+                afterWordDeleted = box.Text;
+                presenterOf(view, "Total").Focus();
+                pump();
+                saved = Ui.Get<IField>(invoiceNumber, "Field").Value.AsString;
+            });
+
+            Assert.Equal("INV-102318", afterRedo);
+            Assert.Equal("INV-", afterWordDeleted);
+            Assert.Equal("INV-", saved);
         }
 
         /// <summary>
