@@ -1,6 +1,6 @@
 namespace TORLATIX.FlexiCapture
 {
-  // Types of this type library that its own files use and the first commit lacks; nothing calls members on them.
+  // Types of this type library that its own files use and that are not declared elsewhere; nothing calls members on them.
   public interface IBatch {}
 
   public interface IDocument {}

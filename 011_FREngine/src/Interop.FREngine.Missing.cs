@@ -1,4 +1,4 @@
-// Declarations the interop's own files use and the first commit lacks.
+// Declarations the interop's own files use and that are not declared elsewhere.
 namespace FREngine
 {
 	public interface AltoExportParams : IAltoExportParams {}
