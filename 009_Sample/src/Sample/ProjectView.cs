@@ -799,13 +799,13 @@ namespace Sample
 						}
 
 						// Scrolls to position the block at the upper left corner of the panel.
-						FCEngine.IRegion block1 = block.Region;
-						if (block1.Count > 0)
+						FCEngine.IRegion region = block.Region;
+						if (region.Count > 0)
 						{
 							// Setting AutoScrollPosition to the block's top-left corner brings
 							// that corner to the panel's upper left; the panel clamps values
 							// beyond its range.
-							this.panel.AutoScrollPosition = new Point(block1[0], block1.get_Top(0));
+							this.panel.AutoScrollPosition = new Point(region[0], region.get_Top(0));
 						}
 						
 					} // if (blocks.Count > 0)
