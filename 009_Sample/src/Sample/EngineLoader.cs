@@ -161,7 +161,7 @@ namespace Sample {
 			engineLoader = null;
 
 			// Deinitializes the engine.
-			Int32 result = (Int32)(deinitializeEngine());
+			Int32 result = deinitializeEngine();
 
 			// Attempts to clean up the managed memory several times after releasing the unmanaged resources.
 			GC.Collect();
@@ -171,7 +171,7 @@ namespace Sample {
 			GC.Collect();
 
 			// Discovers if the FlexiCapture Engine can be unloaded.
-			result = (Int32)(dllCanUnloadNow());
+			result = dllCanUnloadNow();
 
 			// If the FlexiCapture Engine can be unloaded, the library is freed.
 			if (0 == result) {
