@@ -138,7 +138,10 @@ namespace FCEngine.VisualComponents
             addBlocksCore();
             // The blocks must exist before images are loaded. The collection handler is attached
             // last so that loading does not mark the object Uncertain.
-            loadBlockImages(Image.FromHbitmap(new IntPtr(_verificationObject.ContextImage)));
+            using (Image contextImage = Image.FromHbitmap(new IntPtr(_verificationObject.ContextImage)))
+            {
+                loadBlockImages(contextImage);
+            }
             _blocks.CollectionChanged += blockCollectionChanged;
         }
 

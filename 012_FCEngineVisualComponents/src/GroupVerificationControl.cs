@@ -1206,8 +1206,11 @@ namespace FCEngine.VisualComponents
 
                     _imageControl.Blocks = null;
 
+                    Image previousImage = _imageControl.Image;
                     _imageControl.Image = Image.FromHbitmap(
                         new IntPtr(block.VerificationObject.ContextImage));
+                    if (previousImage != null)
+                        previousImage.Dispose();
 
                     BlockCollectionBase blocks = new BlockCollectionBase();
 
