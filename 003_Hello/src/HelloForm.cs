@@ -71,8 +71,7 @@ namespace Hello
             catch (Exception exc)
             {
                 Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(exc);            
-                Exception e = exc;
-                Interaction.MsgBox(e.Message, MsgBoxStyle.OkOnly);
+                Interaction.MsgBox(exc.Message, MsgBoxStyle.OkOnly);
                 trace("Failure");
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
