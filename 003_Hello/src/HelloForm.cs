@@ -148,7 +148,7 @@ namespace Hello
                     {
                         // Str gives " 0" for 0, so LTrim yields the names Hello_0, Hello_1 and so
                         // on, numbered by exported documents only.
-                        Processor.ExportDocumentEx(document, samplesFolder + "\\FCEExport", "Hello_" + Strings.LTrim(Conversion.Str(counter)), (IFileExportParams)null);
+                        Processor.ExportDocumentEx(document, samplesFolder + "\\FCEExport", "Hello_" + Strings.LTrim(Conversion.Str(counter)), null);
                         counter = checked(counter + 1);
                     }
                 }
