@@ -1215,8 +1215,8 @@ namespace Sample
             this.imageViewPanel.AutoScrollPosition = new Point(0, 0);
             this.pictureBox.Dock = DockStyle.None;
             Size size = this.pictureBox.Image.Size;
-            this.pictureBox.Width = (int)(((double)(size.Width)));
-            this.pictureBox.Height = (int)(((double)(size.Height)));
+            this.pictureBox.Width = size.Width;
+            this.pictureBox.Height = size.Height;
             this.imageViewPanel.ResumeLayout(true);
             zoomScale = 3;
             updateUI();
