@@ -2240,7 +2240,7 @@ namespace Sample
                 }
                 finally
                 {
-                    if (f != null) ((IDisposable)f).Dispose();
+                    if (f != null) f.Dispose();
                 }
 
                 if (stats != null)
