@@ -207,7 +207,7 @@ namespace FCEngine
                 for (int d = 0; batch.IsOpen && d < batch.Documents.Count; d++)
                 {
                     IDocument document = batch.Documents[d];
-                    if (document.LockType == LockTypeEnum.LockType_Write && document.DocumentDefinition == (IDocumentDefinition)definition)
+                    if (document.LockType == LockTypeEnum.LockType_Write && document.DocumentDefinition == definition)
                     {
                         documents.Add(document);
                     }
