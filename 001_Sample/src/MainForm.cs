@@ -2657,7 +2657,7 @@ namespace Sample
         {
             // The flag is true when the current field already has a block on this page, so a
             // freshly drawn box has to get a field of its own.
-            bool isCurrentFieldNew = false;
+            bool currentFieldHasBlock = false;
             if (currentField != null)
             {
                 for (int i = 0; i < currentPage.Blocks.Count; ++i)
@@ -2665,7 +2665,7 @@ namespace Sample
                     ITrainingBlock block = currentPage.Blocks[i];
                     if (block.Field == currentField)
                     {
-                        isCurrentFieldNew = true;
+                        currentFieldHasBlock = true;
                         break;
                     }
                 }
@@ -2673,7 +2673,7 @@ namespace Sample
 
             // Which kind of field is created depends on the wizard panel shown: reference text or
             // data field.
-            if (currentField == null || isCurrentFieldNew)
+            if (currentField == null || currentFieldHasBlock)
             {
                 if (wizardCreateReferencesPanel.Visible)
                 {
