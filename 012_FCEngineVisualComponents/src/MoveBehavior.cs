@@ -143,10 +143,10 @@ namespace FCEngine.VisualComponents
             var service = (ISelectionService)_serviceProvider.GetService(typeof(ISelectionService));
             var host = (IDesignerHost)_serviceProvider.GetService(typeof(IDesignerHost));
 
-            var dd = service.PrimarySelection as IBlockRegion;
+            var primaryRegion = service.PrimarySelection as IBlockRegion;
             // Dragging requires the primary selection to be a block region, because its position
             // anchors the grab offset.
-            if (service == null || host == null || dd == null) return;
+            if (service == null || host == null || primaryRegion == null) return;
 
             List<IBlockRegion> draggableComponents = new List<IBlockRegion>();
             foreach (System.ComponentModel.IComponent o in service.GetSelectedComponents())
@@ -155,23 +155,23 @@ namespace FCEngine.VisualComponents
                 if (ibr != null)
                 {
                     // don't drag locked components
-                    var bd = host.GetDesigner(ibr) as BlockDesigner;
+                    var designer = host.GetDesigner(ibr) as BlockDesigner;
                     // Regions whose designer is not a BlockDesigner, or does not allow Moveable,
                     // are left out.
-                    if (bd != null && (bd.SelectionRules & SelectionRules.Moveable) != 0)
+                    if (designer != null && (designer.SelectionRules & SelectionRules.Moveable) != 0)
                     {
                         draggableComponents.Add(ibr);
                     }
                 }
             }
 
-            if (!draggableComponents.Contains(dd)) return;
+            if (!draggableComponents.Contains(primaryRegion)) return;
 
             // Example: a press at (120, 80) on a primary block at (100, 60) gives an offset of
             // (20, 20).
             _intialOffsetPoint = new Point(
-                _initialDragPoint.X - dd.BlockOffsetScaledBounds.X,
-                _initialDragPoint.Y - dd.BlockOffsetScaledBounds.Y);
+                _initialDragPoint.X - primaryRegion.BlockOffsetScaledBounds.X,
+                _initialDragPoint.Y - primaryRegion.BlockOffsetScaledBounds.Y);
 
             if (draggableComponents.Count > 0)
             {
@@ -397,32 +397,32 @@ namespace FCEngine.VisualComponents
 
             MoveVector moveVector = MoveVector.EmptyVector;
 
-            var dd = service.PrimarySelection as IBlockRegion;
-            if (dd != null)
+            var primaryRegion = service.PrimarySelection as IBlockRegion;
+            if (primaryRegion != null)
             {
-                var bd = host.GetDesigner(dd) as BlockDesigner;
-                int newX = bd.GetAllowedXForMove(overlayPoint.X - _intialOffsetPoint.X);
-                int newY = bd.GetAllowedYForMove(overlayPoint.Y - _intialOffsetPoint.Y);
-                moveVector = new MoveVector(dd.BlockOffsetScaledBounds.Location, new Point(newX, newY));
+                var designer = host.GetDesigner(primaryRegion) as BlockDesigner;
+                int newX = designer.GetAllowedXForMove(overlayPoint.X - _intialOffsetPoint.X);
+                int newY = designer.GetAllowedYForMove(overlayPoint.Y - _intialOffsetPoint.Y);
+                moveVector = new MoveVector(primaryRegion.BlockOffsetScaledBounds.Location, new Point(newX, newY));
 
                 foreach (System.ComponentModel.IComponent c in components)
                 {
-                    if (dd != c)
+                    if (primaryRegion != c)
                     {
-                        var cbr = c as IBlockRegion;
-                        if (cbr != null)
+                        var otherRegion = c as IBlockRegion;
+                        if (otherRegion != null)
                         {
-                            bd = host.GetDesigner(c) as BlockDesigner;
-                            if (bd != null)
+                            designer = host.GetDesigner(c) as BlockDesigner;
+                            if (designer != null)
                             {
                                 // Example: the vector's x delta is +30, and this block may move
                                 // only +10 on x. The limit width becomes 10 and the shared
                                 // vector's x delta shrinks to +10.
-                                newX = bd.GetAllowedXForMove(cbr.BlockOffsetScaledBounds.X + moveVector.xDelta);
-                                newY = bd.GetAllowedYForMove(cbr.BlockOffsetScaledBounds.Y + moveVector.yDelta);
+                                newX = designer.GetAllowedXForMove(otherRegion.BlockOffsetScaledBounds.X + moveVector.xDelta);
+                                newY = designer.GetAllowedYForMove(otherRegion.BlockOffsetScaledBounds.Y + moveVector.yDelta);
                                 Size comLimit = new Size(
-                                    newX - cbr.BlockOffsetScaledBounds.X,
-                                    newY - cbr.BlockOffsetScaledBounds.Y);
+                                    newX - otherRegion.BlockOffsetScaledBounds.X,
+                                    newY - otherRegion.BlockOffsetScaledBounds.Y);
                                 moveVector.ApplyNewDeltaLimit(comLimit);
                             }
                         }
