@@ -104,7 +104,7 @@ namespace FCEngine.VisualComponents
             /// <summary>
             /// Both flags together ask for a full redraw when the window is resized.
             /// </summary>
-            public const int WVR_REDRAW = 0x100 | 0x200;
+            public const int WVR_REDRAW = WVR_HREDRAW | WVR_VREDRAW;
             public const int WM_THEMECHANGED = 0x031A;
             public const int WM_NCCALCSIZE = 0x83;
             public const int WM_NCPAINT = 0x85;
@@ -287,7 +287,7 @@ namespace FCEngine.VisualComponents
                 }
                 // Equals WVR_HREDRAW | WVR_VREDRAW, so the whole window is redrawn when its size
                 // changes.
-                m.Result = new IntPtr(0x100 | 0x200);
+                m.Result = new IntPtr(Native.WVR_REDRAW);
             }
             // The theme handle and the DC are released whether or not the content rectangle was
             // obtained.
