@@ -290,8 +290,7 @@ namespace FCEngine.VisualComponents
 		/// </summary>
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
-			Keys keys = keyData;
-			switch (keys)
+			switch (keyData)
 			{
 				case Keys.Control | Keys.Z:
 					Undo();

@@ -242,9 +242,7 @@ namespace FCEngine.VisualComponents
 
                 if (Page.KeyValue != null)
                 {
-                    string temp = Page.KeyValue.AsString;
-
-                    _pageError.Text = temp;
+                    _pageError.Text = Page.KeyValue.AsString;
                     // Red is applied only if a page key value error was added earlier; errors
                     // added afterwards do not recolor until the next refresh.
                     SetKeyValueMismatchError(_pageAssemblingErrorList.FindIndex(delegate(IAssemblingError error) { return error.Type == AssemblingErrorTypeEnum.PageKeyValueError; }) > -1);
