@@ -235,7 +235,7 @@ namespace FCEngine.VisualComponents
         private void wmNccalcsize(ref Message m)
         {
             Native.Rect rectangle;
-            Native.Rect rectangle1;
+            Native.Rect contentRect;
             Native.NCCALCSIZE_PARAMS nCCALCSIZEPARAM = new Native.NCCALCSIZE_PARAMS();
             IntPtr hDC;
             IntPtr hTheme;
@@ -267,22 +267,22 @@ namespace FCEngine.VisualComponents
             hTheme = Native.OpenThemeData(this.Handle, "EDIT");
             // Returns the area inside the theme's edit border for the given window rectangle. A
             // return of 0 means success.
-            iStatus = Native.GetThemeBackgroundContentRect(hTheme, hDC, Native.EP_EDITTEXT, Native.ETS_NORMAL, ref rectangle, out rectangle1);
+            iStatus = Native.GetThemeBackgroundContentRect(hTheme, hDC, Native.EP_EDITTEXT, Native.ETS_NORMAL, ref rectangle, out contentRect);
             if (iStatus == 0)
             {
                 // Shrinks the client area by one further pixel on each side.
-                rectangle1.Inflate(-1, -1);
+                contentRect.Inflate(-1, -1);
                 // Stores border thickness per side, not coordinates. Window Left 10 and content
                 // Left 13 give 3; window Right 110 and content Right 107 also give 3. wmNcpaint
                 // reads these values. If the call fails, the previous values stay.
-                _borderRect = new Native.Rect(rectangle1.Left - rectangle.Left, rectangle1.Top - rectangle.Top, rectangle.Right - rectangle1.Right, rectangle.Bottom - rectangle1.Bottom);
+                _borderRect = new Native.Rect(contentRect.Left - rectangle.Left, contentRect.Top - rectangle.Top, rectangle.Right - contentRect.Right, rectangle.Bottom - contentRect.Bottom);
                 if (m.WParam == IntPtr.Zero)
                 {
-                    Marshal.StructureToPtr(rectangle1, m.LParam, false);
+                    Marshal.StructureToPtr(contentRect, m.LParam, false);
                 }
                 else
                 {
-                    nCCALCSIZEPARAM.rgrc0 = rectangle1;
+                    nCCALCSIZEPARAM.rgrc0 = contentRect;
                     Marshal.StructureToPtr(nCCALCSIZEPARAM, m.LParam, false);
                 }
                 // Equals WVR_HREDRAW | WVR_VREDRAW, so the whole window is redrawn when its size
@@ -302,7 +302,7 @@ namespace FCEngine.VisualComponents
         private void wmNcpaint(ref Message m)
         {
             int iPart, iState;
-            Native.Rect rectangle, rectangle1;
+            Native.Rect rectangle, contentRect;
             IntPtr hDC;
             IntPtr hTheme;
 
@@ -338,14 +338,14 @@ namespace FCEngine.VisualComponents
             rectangle.Bottom = rectangle.Bottom - rectangle.Top;
             rectangle.Top = rectangle.Left = 0;
             hDC = Native.GetWindowDC(this.Handle);
-            rectangle1 = rectangle;
-            rectangle1.Left = rectangle1.Left + _borderRect.Left;
-            rectangle1.Top = rectangle1.Top + _borderRect.Top;
-            rectangle1.Right = rectangle1.Right - _borderRect.Right;
-            rectangle1.Bottom = rectangle1.Bottom - _borderRect.Bottom;
+            contentRect = rectangle;
+            contentRect.Left = contentRect.Left + _borderRect.Left;
+            contentRect.Top = contentRect.Top + _borderRect.Top;
+            contentRect.Right = contentRect.Right - _borderRect.Right;
+            contentRect.Bottom = contentRect.Bottom - _borderRect.Bottom;
             // Excludes the client area, so the theme background paints only the border ring and
             // never over the text.
-            Native.ExcludeClipRect(hDC, rectangle1.Left, rectangle1.Top, rectangle1.Right, rectangle1.Bottom);
+            Native.ExcludeClipRect(hDC, contentRect.Left, contentRect.Top, contentRect.Right, contentRect.Bottom);
             hTheme = Native.OpenThemeData(this.Handle, "EDIT");
             if (Native.IsThemeBackgroundPartiallyTransparent(hTheme, Native.EP_EDITTEXT, Native.ETS_NORMAL) != 0)
             {
