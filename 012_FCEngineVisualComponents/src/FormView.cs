@@ -175,7 +175,7 @@ namespace FCEngine.VisualComponents
 					continue;
 				}
 
-				FieldPresenterBase lastFieldPresenter = presenter as FieldPresenterBase;
+				FieldPresenterBase lastFieldPresenter = presenter;
 				if (lastFieldPresenter != null)
 				{
 					IEnumerable<IField> fields = FormViewHelper.GetAllFields(lastFieldPresenter.Field);
