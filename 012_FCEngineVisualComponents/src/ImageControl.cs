@@ -217,8 +217,8 @@ namespace FCEngine.VisualComponents {
                     // The width comes from the pen that DrawBlockOnImage sets. The margin is in
                     // image pixels and is scaled with the rectangle, so the whole border area is
                     // repainted.
-                    int e = (int)VerificationVisualProperties.ImageControlBlockBorder.Pen.Width;
-                    rectToUpdate.Inflate(e, e);
+                    int borderWidth = (int)VerificationVisualProperties.ImageControlBlockBorder.Pen.Width;
+                    rectToUpdate.Inflate(borderWidth, borderWidth);
                     this.mainPictureBox.Invalidate(this.ScaleValue(rectToUpdate));
                 }
             }
