@@ -94,8 +94,9 @@ namespace FCEngine.VisualComponents
         }
 
         /// <summary>
-        /// A cached null or a missing entry without creation returns the default image. A created
-        /// thumbnail is cached by page and owned by this provider, which disposes it.
+        /// A null thumbnail (cached, not created, or from a page without a preview) returns the
+        /// default image. A created thumbnail is cached by page and owned by this provider, which
+        /// disposes it.
         /// </summary>
         public Image GetThumbnailImage(IPage page, bool createThumbnailIfMissing)
         {
@@ -113,12 +114,9 @@ namespace FCEngine.VisualComponents
                     }
                 }
                 _currentThumbnailDictionary.Add(page, result);
-                if (result == null)
-                {
-                    result = GetDefaultThumbnailImage();
-                }
             }
-            else if (result == null)
+
+            if (result == null)
             {
                 result = GetDefaultThumbnailImage();
             }
