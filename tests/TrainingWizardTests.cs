@@ -196,7 +196,7 @@ namespace Tests
         public void ATutorialSessionTrainsATypeAndPlacesItsFieldsOnTheNextImage()
         {
             List<string> fields = null, references = null, verified = null;
-            string firstImage = null, nextImage = null, added = null;
+            string firstImage = null, nextImage = null, added = null, clicked = null;
             int blocks = 0;
             List<string> messages;
 
@@ -211,6 +211,8 @@ namespace Tests
                 next(form);
                 draw(form, Rectangle.FromLTRB(70, 112, 460, 172));
                 references = rows(form, "referencesTableLayoutPanel");
+                Ui.Call(form, "cell_MouseDown", Ui.Get<TableLayoutPanel>(form, "referencesTableLayoutPanel").GetControlFromPosition(1, 3), new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+                clicked = Ui.Get<FCEngine.ITrainingField>(form, "currentField").Name;
                 next(form);
                 nextImage = Ui.Get<Label>(form, "statisticsLabel").Text;
                 verified = rows(form, "fieldsTableLayoutPanel2");
@@ -235,6 +237,7 @@ namespace Tests
             Assert.Matches("^Field1 = (Anna Fischer|Peter Olsen|Maria Rossi)$", verified[1]);
             Assert.NotEqual(fields[1], verified[1]);
             Assert.Equal("Field2", added);
+            Assert.Equal("tagISBN", clicked);
         }
 
         [Fact]

@@ -3333,28 +3333,22 @@ namespace Sample
 				TableLayoutPanelCellPosition position = panel.GetPositionFromControl(child);
 				int rowIndex = position.Row;
 
-				if ((panel == referencesTableLayoutPanel || panel == referencesTableLayoutPanel2))
+				// The references grids give a row to every field but static text (see
+				// updateReferencesList), the others to data fields only (see updateFieldList), so
+				// the k-th field with a row matches row k + 1.
+				bool referencesGrid = (panel == referencesTableLayoutPanel || panel == referencesTableLayoutPanel2);
+				int k = 0;
+				for (int j = 0; j < currentDefinition.Fields.Count; j++)
 				{
-					// In these grids the row maps straight to the field index, with the header row
-					// taken off.
-					currentField = currentDefinition.Fields[rowIndex - 1];
-				}
-				else
-				{
-					// Elsewhere only data fields have rows (see updateFieldList), so the k-th
-					// data field matches row k + 1.
-					int k = 0;
-					for (int j = 0; j < currentDefinition.Fields.Count; j++)
+					TrainingFieldTypeEnum type = currentDefinition.Fields[j].Type;
+					if (referencesGrid ? type == TrainingFieldTypeEnum.TFE_STATIC_TEXT : type != TrainingFieldTypeEnum.TFT_Field)
+						continue;
+					if (k == rowIndex - 1)
 					{
-						if (currentDefinition.Fields[j].Type != TrainingFieldTypeEnum.TFT_Field)
-							continue;
-						if (k == rowIndex - 1)
-						{
-							currentField = currentDefinition.Fields[j];
-							break;
-						}
-						k++;
+						currentField = currentDefinition.Fields[j];
+						break;
 					}
+					k++;
 				}
 
 				zoomToSelectedField();
