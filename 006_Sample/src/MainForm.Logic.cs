@@ -159,11 +159,37 @@ namespace Sample
 
 				public IReadStream GetFileStream()
 				{
-					return null;
+					return new FileReadStream(filePath);
 				}
 				public FileMarshallingTypeEnum GetMarshallingType()
 				{
 					return FileMarshallingTypeEnum.FMT_InMemory;
+				}
+			}
+
+			/// <summary>
+			/// Hands the bytes of an image file to the engine, as FMT_InMemory asks.
+			/// </summary>
+			private class FileReadStream: IReadStream
+			{
+				public FileReadStream(string _filePath)
+				{
+					stream = File.OpenRead(_filePath);
+				}
+
+				private FileStream stream;
+
+				public int Read(out byte[] data, int count)
+				{
+					data = new byte[count];
+					int read = stream.Read(data, 0, count);
+					Array.Resize(ref data, read);
+					return read;
+				}
+
+				public void Close()
+				{
+					stream.Close();
 				}
 			}
 

@@ -87,8 +87,15 @@ namespace FCEngine
                 IFileAdapter file = imageSource.GetNextImageFile();
                 if (file != null)
                 {
+                    // FMT_InMemory, the one marshalling type, hands the image over as a stream;
+                    // the file reference only names it.
                     path = file.GetFileReference();
                     data = readAll(file.GetFileStream());
+                    if (data == null)
+                    {
+                        lastError = new ProcessingError("The file adapter of " + path + " hands over no stream.");
+                        return null;
+                    }
                 }
             }
             if (path == null)
@@ -120,8 +127,7 @@ namespace FCEngine
         }
 
         /// <summary>
-        /// The bytes of an adapter's stream, or null when it hands over none: then its file
-        /// reference is read.
+        /// The bytes of an adapter's stream, or null when it hands over none.
         /// </summary>
         private static Stream readAll(IReadStream stream)
         {
