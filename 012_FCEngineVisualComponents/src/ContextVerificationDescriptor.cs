@@ -92,12 +92,12 @@ namespace FCEngine.VisualComponents
 
         public override void Confirm()
         {
-            // The text is written back and validated first, so that rule errors stop the
-            // confirmation before anything is marked as confirmed.
-            syncTextValue(true);
-            // Clearing the flags changes symbols and may cause Uncertain to be set. Setting
-            // Confirmed afterwards makes it the final state.
+            // The flags are cleared first, so that the text written back carries no suspicious
+            // flag and every checkbox is marked verified. Clearing them changes symbols and may
+            // cause Uncertain to be set; rule errors then stop the confirmation before anything is
+            // marked as confirmed, and setting Confirmed afterwards makes it the final state.
             setAllSymbolsConfident();
+            syncTextValue(true);
             VerificationObjectState = VerificationObjectStateEnum.Confirmed;
             Field.Value.SetVerified();
         }
