@@ -80,6 +80,7 @@ namespace Tests
         public void AnEditAfterAnUndoDropsTheRedoAndAWordDeletedAtOnceStaysDeleted()
         {
             string afterRedo = null, afterWordDeleted = null, saved = null;
+            bool redoAfterReopen = true;
 
             withDocumentView(1, true, (view, document) =>
             {
@@ -102,11 +103,19 @@ namespace Tests
                 presenterOf(view, "Total").Focus();
                 pump();
                 saved = Ui.Get<IField>(invoiceNumber, "Field").Value.AsString;
+
+                // An undone edit leaves a redo in the box; the document shown again offers none.
+                box.Focus();
+                type(box, box.Text.Length, "9");
+                view.Undo();
+                view.Document = document;
+                redoAfterReopen = view.CanRedo;
             });
 
             Assert.Equal("INV-102318", afterRedo);
             Assert.Equal("INV-", afterWordDeleted);
             Assert.Equal("INV-", saved);
+            Assert.False(redoAfterReopen);
         }
 
         /// <summary>

@@ -158,6 +158,7 @@ namespace FCEngine.VisualComponents
 			// Controls are detached from the panel before the presenters are disposed.
 			_presentersList.ForEach((presenter) => { presenter.Dispose(); });
 			_presentersList.Clear();			
+			_currentPresenter = null;
 		}
 
 		private void fillFieldPresentersDictionary()
